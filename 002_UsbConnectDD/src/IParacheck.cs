@@ -1,0 +1,12 @@
+namespace UsbConnect_DD
+{
+    using System.Windows.Forms;
+
+    interface IParacheck
+    {
+        /// <summary>
+        /// Takes nothing and returns nothing, so results must come through side effects.
+        /// </summary>
+        void Paracheck();
+    }
+}

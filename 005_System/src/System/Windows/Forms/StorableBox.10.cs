@@ -1,0 +1,314 @@
+using System;
+using System.Collections;
+using System.Text;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.Drawing.Design;
+using System.Resources;
+using BannerStyleInfo = Layout.BannerStyleInfo;
+using ItemListView = App.Listing.ItemListView;
+
+namespace System.Windows.Forms
+{
+    public partial class StorableBox
+    {
+        /// <summary>
+        /// Every helper here takes object and casts it. An argument of another type throws
+        /// InvalidCastException. A null argument passes the cast but throws NullReferenceException
+        /// when the instance method is called.
+        /// </summary>
+        internal static Size GetControlSize(object style) => ((BannerStyleInfo)style).GetSize();
+
+        internal static void SetControlSize(object style, Size value) => ((BannerStyleInfo)style).SetSize(value);
+
+        internal static void SetButtonSize(object button, Size value) => ((ItemListView)button).SetSize(value);
+
+        internal static Size GetPreferredSize(object style) => ((BannerStyleInfo)style).GetPreferredSize();
+
+        internal static void SetMaximumSize(object style, Size value) => ((BannerStyleInfo)style).SetMaximumSize(value);
+
+        internal static void SetButtonMaximumSize(object button, Size value) => ((ItemListView)button).SetMaximumSize(value);
+
+        internal static int GetBorderWidth(object style) => ((BannerStyleInfo)style).GetBorderWidth();
+
+        internal static void SetBorderWidth(object style, int value) => ((BannerStyleInfo)style).SetBorderWidth(value);
+
+        internal static void SetButtonBorderWidth(object button, int value) => ((ItemListView)button).SetBorderWidth(value);
+
+        internal static Color GetForeColor(object style) => ((BannerStyleInfo)style).GetForeColor();
+
+        internal static void SetForeColor(object style, Color value) => ((BannerStyleInfo)style).SetForeColor(value);
+
+        internal static void SetButtonForeColor(object button, Color value) => ((ItemListView)button).SetForeColor(value);
+
+        internal static object GetDataSource(object style) => ((BannerStyleInfo)style).GetDataSource();
+
+        /// <summary>
+        /// A null font casts to null and is passed straight on to SetFont, so null is not rejected
+        /// here.
+        /// </summary>
+        internal static void SetFont(object style, object font) => ((BannerStyleInfo)style).SetFont((Font)font);
+
+        internal static void SetButtonFont(object button, object font) => ((ItemListView)button).SetFont((Font)font);
+
+        internal static object GetFontHolder(object style) => ((BannerStyleInfo)style).GetFontHolder();
+
+        internal static void SetFontCache(object style, object font) => ((BannerStyleInfo)style).SetFontCache((Font)font);
+
+        internal static void SetButtonFontCache(object button, object font) => ((ItemListView)button).SetFontCache((Font)font);
+
+        internal static object GetFontCache(object style) => ((BannerStyleInfo)style).GetFontCache();
+
+        internal static void SetFontHandle(object style, object font) => ((BannerStyleInfo)style).SetFontHandle((Font)font);
+
+        internal static Color GetBackColor(object style) => ((BannerStyleInfo)style).GetBackColor();
+
+        internal static void SetBackColor(object style, Color value) => ((BannerStyleInfo)style).SetBackColor(value);
+
+        internal static void SetButtonBackColor(object button, Color value) => ((ItemListView)button).SetBackColor(value);
+
+        internal static Color GetBorderColor(object style) => ((BannerStyleInfo)style).GetBorderColor();
+
+        internal static void SetBorderColor(object style, Color value) => ((BannerStyleInfo)style).SetBorderColor(value);
+
+        internal static void SetButtonBorderColor(object button, Color value) => ((ItemListView)button).SetBorderColor(value);
+
+        internal static Color GetHighlightColor(object style) => ((BannerStyleInfo)style).GetHighlightColor();
+
+        internal static void SetHighlightColor(object style, Color value) => ((BannerStyleInfo)style).SetHighlightColor(value);
+
+        internal static Color GetShadowColor(object style) => ((BannerStyleInfo)style).GetShadowColor();
+
+        internal static void SetShadowColor(object style, Color value) => ((BannerStyleInfo)style).SetShadowColor(value);
+
+        internal static Color GetDisabledColor(object style) => ((BannerStyleInfo)style).GetDisabledColor();
+
+        internal static void SetDisabledColor(object style, Color value) => ((BannerStyleInfo)style).SetDisabledColor(value);
+
+        internal static Color GetSelectionColor(object style) => ((BannerStyleInfo)style).GetSelectionColor();
+
+        internal static void SetSelectionColor(object style, Color value) => ((BannerStyleInfo)style).SetSelectionColor(value);
+
+        internal static ItemViewStyle GetViewStyle(object style) => ((BannerStyleInfo)style).GetViewStyle();
+
+        internal static void SetViewStyle(object style, ItemViewStyle value) => ((BannerStyleInfo)style).SetViewStyle(value);
+
+        internal static void SetButtonViewStyle(object button, ItemViewStyle value) => ((ItemListView)button).SetViewStyle(value);
+
+        internal static Padding GetMargin(object style) => ((BannerStyleInfo)style).GetMargin();
+
+        /// <summary>
+        /// Padding's != compares all four sides, so Padding(1) against Padding(1, 1, 1, 2) counts
+        /// as changed, while Padding(1) against Padding(1, 1, 1, 1) does not.
+        /// </summary>
+        internal static bool IsPaddingChanged(Padding left, Padding right)
+        {
+            return left != right;
+        }
+
+        internal static void SetMargin(object style, Padding value) => ((BannerStyleInfo)style).SetMargin(value);
+
+        internal static void SetButtonMargin(object button, Padding value) => ((ItemListView)button).SetMargin(value);
+
+        internal static Size GetMinimumSize(object style) => ((BannerStyleInfo)style).GetMinimumSize();
+
+        internal static void SetMinimumSize(object style, Size value) => ((BannerStyleInfo)style).SetMinimumSize(value);
+
+        internal static void SetButtonMinimumSize(object button, Size value) => ((ItemListView)button).SetMinimumSize(value);
+
+        internal static ContentAlignment GetContentAlignment(object style) => ((BannerStyleInfo)style).GetContentAlignment();
+
+        internal static void SetContentAlignment(object style, ContentAlignment value) => ((BannerStyleInfo)style).SetContentAlignment(value);
+
+        internal static object GetButtonAlignment(object button) => ((ItemListView)button).GetAlignment();
+
+        /// <summary>
+        /// This casts to ButtonBase rather than ItemListView, so the object must derive from
+        /// ButtonBase.
+        /// </summary>
+        internal static void SetImageAlign(object button, ContentAlignment value) => ((ButtonBase)button).ImageAlign = value;
+
+        internal static ContentAlignment GetTextAlignment(object style) => ((BannerStyleInfo)style).GetTextAlign();
+
+        internal static void SetTextAlign(object style, ContentAlignment value) => ((BannerStyleInfo)style).SetTextAlign(value);
+
+        /// <summary>
+        /// Like SetImageAlign, this needs a ButtonBase, not just an ItemListView.
+        /// </summary>
+        internal static void SetButtonTextAlign(object button, ContentAlignment value) => ((ButtonBase)button).TextAlign = value;
+
+        internal static TextImageRelation GetTextImageRelation(object style) => ((BannerStyleInfo)style).GetTextImageRelation();
+
+        internal static void SetTextImageRelation(object style, TextImageRelation value) => ((BannerStyleInfo)style).SetTextImageRelation(value);
+
+        /// <summary>
+        /// This also needs a ButtonBase.
+        /// </summary>
+        internal static void SetButtonTextImageRelation(object button, TextImageRelation value) => ((ButtonBase)button).TextImageRelation = value;
+
+        internal static bool GetAutoSize(object style) => ((BannerStyleInfo)style).GetAutoSize();
+
+        internal static void SetAutoSize(object style, bool value) => ((BannerStyleInfo)style).SetAutoSize(value);
+
+        internal static bool GetCheckedState(object style) => ((BannerStyleInfo)style).GetChecked();
+
+        internal static void SetCheckedState(object style, bool value) => ((BannerStyleInfo)style).SetChecked(value);
+
+        /// <summary>
+        /// Clear only detaches the controls and does not dispose them. Any removed control that is
+        /// no longer needed has to go through DisposeComponent.
+        /// </summary>
+        internal static void ClearControls(object controls) => ((Control.ControlCollection)controls).Clear();
+
+        internal static void DisposeComponent(object component) => ((Component)component).Dispose();
+
+        internal static int GetItemCount(object style) => ((BannerStyleInfo)style).GetItemCount();
+
+        internal static void SetItemCount(object style, int value) => ((BannerStyleInfo)style).SetItemCount(value);
+
+        internal static bool GetAutoScroll(object control) => ((ScrollableControl)control).AutoScroll;
+
+        internal static void SetAutoScroll(object control, bool value) => ((ScrollableControl)control).AutoScroll = value;
+
+        internal static Padding GetControlPadding(object control) => ((Control)control).Padding;
+
+        internal static void SetControlPadding(object control, Padding value) => ((Control)control).Padding = value;
+
+        internal static object GetEmptyValue()
+        {
+            return global::ResourceStrings.LocalizedText.StringManager;
+        }
+
+        internal static object GetCurrentCulture()
+        {
+            // CurrentCulture belongs to the calling thread, so calls from different threads may
+            // see different cultures.
+            return System.Globalization.CultureInfo.CurrentCulture;
+        }
+
+        internal static object GetCultureName(object culture) => ((System.Globalization.CultureInfo)culture).Name;
+
+        /// <summary>
+        /// string.Contains is ordinal and case-sensitive. A null value throws
+        /// ArgumentNullException.
+        /// </summary>
+        internal static bool ContainsText(object text, object value) => ((string)text).Contains((string)value);
+
+        internal static object GetResourceKey()
+        {
+            return global::Localization.ResourceStrings2.ResourceManager;
+        }
+
+        /// <summary>
+        /// TypeDescriptor merges type-descriptor providers and designer filtering with reflection,
+        /// so the set can differ from the type's declared properties.
+        /// </summary>
+        internal static object GetPropertyDescriptors(object component)
+        {
+            return TypeDescriptor.GetProperties(component);
+        }
+
+        /// <summary>
+        /// The enumerator comes back as object, and callers must cast it to IEnumerator before
+        /// calling MoveNext.
+        /// </summary>
+        internal static object GetPropertyEnumerator(object properties) => ((PropertyDescriptorCollection)properties).GetEnumerator();
+
+        /// <summary>
+        /// As with properties, this goes through TypeDescriptor rather than plain reflection.
+        /// </summary>
+        internal static object GetEventDescriptors(object component)
+        {
+            return TypeDescriptor.GetEvents(component);
+        }
+
+        internal static object GetEventEnumerator(object events) => ((EventDescriptorCollection)events).GetEnumerator();
+
+        internal static object GetMemberName(object member) => ((MemberDescriptor)member).Name;
+
+        /// <summary>
+        /// GetString looks the name up for the thread's CurrentUICulture. It returns null when no
+        /// resource has that name and throws ArgumentNullException for a null name.
+        /// </summary>
+        internal static object GetResourceString(object manager, object name) => ((ResourceManager)manager).GetString((string)name);
+
+        /// <summary>
+        /// This also covers the null that GetResourceString returns for an unknown name.
+        /// </summary>
+        internal static bool IsNullOrEmptyText(object text)
+        {
+            return string.IsNullOrEmpty((string)text);
+        }
+
+        internal static object GetMemberAttributes(object member) => ((MemberDescriptor)member).Attributes;
+
+        internal static RuntimeTypeHandle GetTypeHandle(int token)
+        {
+            return global::TokenResolver.TokenResolver.ResolveTypeHandle(token);
+        }
+
+        internal static Type GetTypeFromHandle(RuntimeTypeHandle handle)
+        {
+            return Type.GetTypeFromHandle(handle);
+        }
+
+        /// <summary>
+        /// The type indexer returns the attribute type's default instance when the collection lacks
+        /// it and the type defines a static Default. Otherwise it returns null, so callers must
+        /// check.
+        /// </summary>
+        internal static object GetAttribute(object attributes, Type attributeType) => ((AttributeCollection)attributes)[attributeType];
+
+        /// <summary>
+        /// For a static field the target is ignored and may be null.
+        /// </summary>
+        internal static void SetFieldValue(object field, object target, object value) => ((System.Reflection.FieldInfo)field).SetValue(target, value);
+
+        /// <summary>
+        /// Changing the collection while this enumerator is in use makes the next MoveNext throw
+        /// InvalidOperationException.
+        /// </summary>
+        internal static object GetCollectionEnumerator(object collection) => ((CollectionBase)collection).GetEnumerator();
+
+        internal static object GetGroupItems(object group) => ((StorableGroup)group).Items;
+
+        internal static bool ContainsItem(object items, object item) => ((StorableItemCollection)items).Contains((StorableItem)item);
+
+        /// <summary>
+        /// Tag can hold any object or null, so callers must check its type before casting.
+        /// </summary>
+        internal static object GetTag(object control) => ((Control)control).Tag;
+
+        internal static void SetButtonChecked(object button, bool value) => ((ItemListView)button).SetChecked(value);
+
+        internal static bool IsButtonChecked(object button) => ((ItemListView)button).IsChecked();
+
+        internal static void AddGroupItem(object style, object button) => ((BannerStyleInfo)style).AddItem((ItemListView)button);
+
+        internal static StorableDirection GetDirection(object style) => ((BannerStyleInfo)style).GetDirection();
+
+        internal static void SetButtonDirection(object button, StorableDirection value) => ((ItemListView)button).SetDirection(value);
+
+        internal static void SetButtonFontFace(object button, object font) => ((ItemListView)button).SetFontFace((Font)font);
+
+        internal static bool IsGroupExpanded(object group) => ((StorableGroup)group).Expanded;
+
+        internal static object GetGroupImage(object group) => ((StorableGroup)group).Image;
+
+        internal static void SetButtonImage(object button, object image) => ((ItemListView)button).SetImage((Image)image);
+
+        internal static object GetGroupText(object group) => ((StorableGroup)group).Text;
+
+        internal static void SetButtonText(object button, object text) => ((ItemListView)button).SetText((string)text);
+
+        internal static bool IsGroupEnabled(object group) => ((StorableGroup)group).Enabled;
+
+        /// <summary>
+        /// Setting Enabled to false also makes every child control report Enabled as false.
+        /// </summary>
+        internal static void SetControlEnabled(object control, bool value) => ((Control)control).Enabled = value;
+
+        internal static bool IsGroupVisible(object group) => ((StorableGroup)group).Visible;
+    }
+}

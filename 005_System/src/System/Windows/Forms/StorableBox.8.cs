@@ -1,0 +1,256 @@
+using System;
+using System.Windows.Forms;
+using App.Listing;
+
+namespace System.Windows.Forms
+{
+	public partial class StorableBox : UserControl
+	{
+		internal void ForwardMouseUp(MouseEventArgs e)
+		{
+			OnMouseUp(e);
+		}
+
+		private void RebuildGroupItems(Object e, EventArgs o)
+		{
+			foreach (StorableGroup group in groups)
+			{
+				ItemListView listView = FindHostForGroup(group);
+
+				if (listView == null)
+					continue;
+
+				// When the host is exclusive, only its active list may stay open; every other list
+				// and its group are collapsed so group state never disagrees with its list.
+				if (!GetItemHost().IsExclusive || GetItemHost().ActiveList == listView)
+				{
+					group.IsExpanded = listView.IsExpanded;
+				}
+				else
+				{
+					listView.IsExpanded = false;
+					group.IsExpanded = false;
+				}
+			}
+			Invalidate();
+		}
+
+		private void SyncGroupScrollBars(Object e, EventArgs o)
+		{
+			// A hidden control stops the drag scroll timer and does no selection work.
+			if (!Visible)
+			{
+				dragScrollTimer.Enabled = false;
+				return;
+			}
+
+			if (!bannerStyle.IsExclusive)
+				return;
+
+			// With zero or one group there is nothing to deselect.
+			if (groups.Count <= 1)
+				return;
+
+			// Sorted by modification date ascending, so the last element is the most recently
+			// changed group.
+			StorableGroup[] arr = (StorableGroup[])groups.SortByModificationDate(true);
+			StorableGroup last = arr[arr.Length - 1];
+
+			// Dates differ: keep only the newest group selected and clear every earlier one.
+			if (!last.ModificationDate.Equals(arr[0].ModificationDate))
+			{
+				for (int i = 0; i < arr.Length - 1; i++)
+				{
+					arr[i].IsSelected = false;
+				}
+			}
+			else
+			{
+				// All groups share one date, so nothing marks a newest group; the first one
+				// already selected wins instead, and the last group stays the choice if none is
+				// selected.
+				foreach (StorableGroup item in arr)
+				{
+					if (item.IsSelected)
+					{
+						last = item;
+						break;
+					}
+				}
+			}
+
+			// Repaint only when the remembered selection really changes.
+			if (selectedGroup != last)
+			{
+				selectedGroup = last;
+				Invalidate();
+			}
+		}
+
+		private void OnScrollTimerTick(Object e, EventArgs o)
+		{
+			Timer timer;
+
+			if (e is Timer)
+			{
+				timer = e as Timer;
+				timer.Enabled = false;
+				// The timer fires once: it turns itself off and ends the layout suspension.
+				isLayoutSuspended = false;
+			}
+		}
+
+		private void OnHoverTimerTick(Object e, EventArgs o)
+		{
+			hoverDelayTimer.Enabled = false;
+		}
+
+		private void HandleItemMouseMove(Object e, MouseEventArgs o)
+		{
+			var item = e as Nodes.ItemNode;
+
+			if (item == null || item.Parent == null)
+				return;
+
+			// An item node sits two levels below its list view; nodes outside a list view are
+			// ignored.
+			ItemListView listView = item.Parent.Parent as ItemListView;
+
+			if (listView == null)
+				return;
+
+			StorableItem look = item.Tag as StorableItem;
+			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
+
+			// A group marker list does not carry its own group in Tag, so the group is looked up
+			// from the item.
+			if (listView is Rendering.GroupMarker)
+				itemParentGroup = FindGroupOf(look);
+
+			OnItemMouseMove(itemParentGroup, look, o);
+		}
+
+		private void HandleItemMouseLeave(Object e, EventArgs o)
+		{
+			var item = e as Nodes.ItemNode;
+
+			if (item == null || item.Parent == null)
+				return;
+
+			ItemListView listView = item.Parent.Parent as ItemListView;
+
+			if (listView == null)
+				return;
+
+			StorableItem look = item.Tag as StorableItem;
+			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
+
+			if (listView is Rendering.GroupMarker)
+				itemParentGroup = FindGroupOf(look);
+
+			OnItemMouseLeave(itemParentGroup, look);
+		}
+
+		private void HandleItemMouseEnter(Object e, EventArgs o)
+		{
+			var item = e as Nodes.ItemNode;
+
+			if (item == null || item.Parent == null)
+				return;
+
+			ItemListView listView = item.Parent.Parent as ItemListView;
+
+			if (listView == null)
+				return;
+
+			StorableItem look = item.Tag as StorableItem;
+			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
+
+			if (listView is Rendering.GroupMarker)
+				itemParentGroup = FindGroupOf(look);
+
+			OnItemMouseEnter(itemParentGroup, look);
+		}
+
+		private void HandleItemClick(Object e, EventArgs o)
+		{
+			var item = e as Nodes.ItemNode;
+
+			if (item == null)
+			{
+				return;
+			}
+
+			if (item.Parent == null)
+			{
+				return;
+			}
+
+			ItemListView listView = item.Parent.Parent as ItemListView;
+
+			if (listView == null)
+			{
+				return;
+			}
+
+			InvalidateControlSurface(listView);
+
+			StorableItem look = item.Tag as StorableItem;
+			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
+
+			if (listView is Rendering.GroupMarker)
+				itemParentGroup = FindGroupOf(look);
+
+			OnItemClick(itemParentGroup, look);
+		}
+
+		private void HandleItemDoubleClick(Object e, EventArgs o)
+		{
+			var item = e as Nodes.ItemNode;
+
+			if (item == null || item.Parent == null)
+				return;
+
+			ItemListView listView = item.Parent.Parent as ItemListView;
+
+			if (listView == null)
+				return;
+
+			// Unlike the other handlers, a double-click takes the group straight from the list's
+			// Tag, even on a group marker.
+			OnItemDoubleClick(listView.Tag as StorableGroup, item.Tag as StorableItem);
+		}
+
+		private void HandleItemMouseDown(Object e, MouseEventArgs s)
+		{
+			var item = e as Nodes.ItemNode;
+			StorableItem look;
+
+			if (item == null)
+			{
+				return;
+			}
+
+			if (item.Parent == null)
+			{
+				return;
+			}
+
+			ItemListView listView = item.Parent.Parent as ItemListView;
+
+			if (listView == null)
+			{
+				return;
+			}
+
+			look = item.Tag as StorableItem;
+
+			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
+
+			if (listView is Rendering.GroupMarker)
+				itemParentGroup = FindGroupOf(look);
+
+			OnItemMouseDown(itemParentGroup, look, s);
+		}
+	}
+}

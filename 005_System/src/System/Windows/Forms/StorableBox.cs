@@ -1,0 +1,173 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Design;
+using System.Drawing.Text;
+using System.Security;
+using System.Windows.Forms.Design;
+using App.Listing;
+
+namespace System.Windows.Forms {
+	/// <summary>
+	/// 可收折玻璃元件盒。
+	/// </summary>
+	public partial class StorableBox : UserControl {
+
+		/// <summary>
+		/// 取得或設定元件標籤的背景色彩。
+		/// </summary>
+		[Description("元件標籤的背景色彩"),Category("Appearance"),DefaultValue(typeof(Drawing.Color),"ActiveBorder"),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public Drawing.Color BannerBackColor {
+			get {
+				return GetHostColor(GetItemHost());
+			}
+			set {
+				// Setting a value equal to the current one returns here, so the host is not
+				// written and the child controls are not redrawn.
+				if(value==GetHostColor(GetItemHost()))
+					return;
+				SetHostColor(GetItemHost(),value);
+				// Only direct children are visited. Every child is invalidated, not only
+				// ItemListView instances, so any control that draws the header picks up the new
+				// value.
+				foreach(Control C in this.Controls) {
+					if(C is ItemListView)
+						SetGroupColor(C as ItemListView,value);
+					InvalidateControlSurface(C);
+				}
+			}
+		}
+
+		/// <summary>
+		/// 取得或設定元件標籤的文字色彩。
+		/// </summary>
+		[Description("用來顯示文字之元件標籤的前景色彩"),Category("Appearance"),DefaultValue(typeof(Drawing.Color),"ControlText"),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public Drawing.Color BannerForeColor {
+			get {
+				return GetHostTint(GetItemHost());
+			}
+			set {
+				if(value==GetHostTint(GetItemHost()))
+					return;
+				SetHostTint(GetItemHost(),value);
+				foreach(Control C in this.Controls) {
+					if(C is ItemListView)
+						SetGroupTint(C as ItemListView,value);
+					InvalidateControlSurface(C);
+				}
+			}
+		}
+
+		/// <summary>
+		/// 取得或設定元件標籤的背景影像。
+		/// </summary>
+		[Description("元件標籤的背景影像"),Category("Appearance"),DefaultValue(typeof(Drawing.Image),""),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public Drawing.Image BannerImage {
+			get {
+				// The background image is read back through GetHostTag, while the setter writes
+				// through SetHostImage.
+				return (Drawing.Image)GetHostTag(GetItemHost());
+			}
+			set {
+				// The cast to object makes this a reference comparison. Assigning a different
+				// Image instance with identical pixels still counts as a change.
+				if((object)value==GetHostTag(GetItemHost()))
+					return;
+				SetHostImage(GetItemHost(),value);
+				foreach(Control C in this.Controls) {
+					if(C is ItemListView)
+						SetGroupImage(C as ItemListView,value);
+					InvalidateControlSurface(C);
+				}
+			}
+		}
+
+		/// <summary>
+		/// 取得或設定元件標籤的背景影像配置。
+		/// </summary>
+		[Description("元件標籤的背景影像配置"),Category("Appearance"),DefaultValue(typeof(ImageLayout),"Tile"),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public ImageLayout BannerImageLayout {
+			get {
+				return GetHostImageLayout(GetItemHost());
+			}
+			set {
+				if(value==GetHostImageLayout(GetItemHost()))
+					return;
+				SetHostImageLayout(GetItemHost(),value);
+				foreach(Control C in this.Controls) {
+					if(C is ItemListView)
+						SetGroupImageLayout(C as ItemListView,value);
+					InvalidateControlSurface(C);
+				}
+			}
+		}
+
+		/// <summary>
+		/// 取得或設定元件標籤的圖示影像大小。
+		/// </summary>
+		[Description("元件標籤的圖示影像大小"),Category("Appearance"),DefaultValue(typeof(Drawing.Size),"22,22"),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Never),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public Drawing.Size BannerIconImageSize {
+			get {
+				return GetHostSize(GetItemHost());
+			}
+			set {
+				// Size compares by value, so only an actual width or height difference triggers
+				// propagation.
+				if(value==GetHostSize(GetItemHost()))
+					return;
+				// The host is updated before the children, so each ItemListView receives the same
+				// size the header now reports.
+				SetHostSize(GetItemHost(),value);
+				foreach(Control C in this.Controls) {
+					if(C is ItemListView)
+						SetGroupSize(C as ItemListView,value);
+					InvalidateControlSurface(C);
+				}
+			}
+		}
+
+		/// <summary>
+		/// 取得或設定元件標籤的背景色彩漸層方式。
+		/// </summary>
+		[Description("元件標籤的背景色彩漸層方式"),Category("Appearance"),DefaultValue(typeof(GradientModes),"Vertical"),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public GradientModes BannerGradientMode {
+			get {
+				return GetHostGradientMode(GetItemHost());
+			}
+			set {
+				if(value==GetHostGradientMode(GetItemHost()))
+					return;
+				SetHostGradientMode(GetItemHost(),value);
+				foreach(Control C in this.Controls) {
+					if(C is ItemListView)
+						SetGroupGradientMode(C as ItemListView,value);
+					InvalidateControlSurface(C);
+				}
+			}
+		}
+
+		/// <summary>
+		/// 收折中的圖示影像。
+		/// </summary>
+		[Description("用來指示元件為摺疊中的圖示影像"),Category("Appearance"),DefaultValue(typeof(Drawing.Image),""),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public Drawing.Image CollapseIndicatorImage {
+			get {
+				// The getter reads GetHostState, while the setter writes through SetHostBackground
+				// and SetGroupBackground. The early return compares against the GetHostState
+				// value.
+				return (Drawing.Image)GetHostState(GetItemHost());
+			}
+			set {
+				// The cast to object makes this a reference comparison, as in BannerImage.
+				if((object)value==GetHostState(GetItemHost()))
+					return;
+				SetHostBackground(GetItemHost(),value);
+				foreach(Control C in this.Controls) {
+					if(C is ItemListView)
+						SetGroupBackground(C as ItemListView,value);
+					InvalidateControlSurface(C);
+				}
+			}
+		}
+
+	}
+}
