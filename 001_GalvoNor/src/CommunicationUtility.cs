@@ -12,11 +12,11 @@ namespace GalvoNor
         /// <summary>
         /// 是否為除錯模式
         /// </summary>
-        public static Boolean DebugMode { get; private set; }
+        private static Boolean debugMode = false;
 
         public static void SetDebugMode(Boolean debugMode)
         {
-            DebugMode = debugMode;
+            CommunicationUtility.debugMode = debugMode;
         }
 
         /// <summary>
