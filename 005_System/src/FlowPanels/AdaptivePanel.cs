@@ -121,6 +121,12 @@ internal partial class AdaptivePanel : FlowLayoutPanel {
 		((IDisposable)e).Dispose();
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
+	internal static void InitializeComponents(object e) {
+		// Tiles flow left to right and wrap: one per row in List view, several in Grid view.
+		((AdaptivePanel)e).WrapContents = true;
+		((AdaptivePanel)e).FlowDirection = FlowDirection.LeftToRight;
+	}
+	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static void SetDoubleBuffered(object e, bool o) {
 		((AdaptivePanel)e).DoubleBuffered = o;
 	}

@@ -6,7 +6,7 @@ namespace Rendering
     using System.Windows.Forms;
     using App.Listing;
     using Layout;
-    using tmXpsLfL1qSo0LUcca;
+    using Nodes;
 
     [Serializable]
     internal partial class GroupMarker : ItemListView
@@ -18,7 +18,7 @@ namespace Rendering
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsInAnyGroup(StorableItem item)
         {
-            StorableBox box = (StorableBox) ((BannerStyleInfo) qKn51914Hv()).Gtc8L14UYB();
+            StorableBox box = (StorableBox) ((BannerStyleInfo) GetAppearance()).Owner;
             if (box == null)
             {
                 return false;
@@ -40,11 +40,11 @@ namespace Rendering
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void SyncStorableItems(bool state)
         {
-            if (!Utilities.FeatureFlags.zWcZxcNY1L(300))
+            if (!Utilities.FeatureFlags.IsEnabled(300))
             {
                 return;
             }
-            StorableBox box = (StorableBox) ((BannerStyleInfo) qKn51914Hv()).Gtc8L14UYB();
+            StorableBox box = (StorableBox) ((BannerStyleInfo) GetAppearance()).Owner;
             if (box == null)
             {
                 return;
@@ -61,7 +61,7 @@ namespace Rendering
                     if (node == null)
                     {
                         // A new tile is placed at the item's index within its own group.
-                        node = xgfgno6F9(item, group.Items.IndexOf(item));
+                        node = InsertNode(item, group.Items.IndexOf(item));
                         if (node == null)
                         {
                             continue;
@@ -74,7 +74,7 @@ namespace Rendering
             // Orphans are gathered first and removed afterwards, since removing controls while
             // enumerating the same collection would break the enumeration.
             List<ItemNode> orphans = new List<ItemNode>();
-            foreach (Control control in yaJ5RCZvcH())
+            foreach (Control control in GetNodeControls())
             {
                 // A tile whose Tag is not a StorableItem is checked with null.
                 if (control is ItemNode && !IsInAnyGroup(control.Tag as StorableItem))
@@ -84,7 +84,7 @@ namespace Rendering
             }
             foreach (ItemNode orphan in orphans)
             {
-                yaJ5RCZvcH().Remove(orphan);
+                GetNodeControls().Remove(orphan);
             }
         }
     }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms.Design;
-using tmXpsLfL1qSo0LUcca;
+using Nodes;
 
 namespace App.Listing
 {
@@ -16,9 +16,9 @@ namespace App.Listing
             var width = DisplayRectangle.Width;
             // Start from the header, the vertical padding of the inner panel and a 3-pixel
             // allowance, then add the item rows.
-            var height = GetHeaderHeight() + h4s5uJOpXI.Padding.Vertical + 3;
+            var height = GetHeaderHeight() + itemPanel.Padding.Vertical + 3;
 
-            var itemsCount = h4s5uJOpXI.Controls.Count;
+            var itemsCount = itemPanel.Controls.Count;
 
             int count;
             if (GetViewStyle() == ItemViewStyle.Grid)
@@ -28,7 +28,7 @@ namespace App.Listing
                     // This is the number of tiles that fit across one row. The 4 pixels are held
                     // back from the width, and the result is at least 1 so a narrow panel cannot
                     // divide by zero. For example, (404 - 4) / (90 + 10) gives 4 per row.
-                    var regCount = Math.Max(1, (h4s5uJOpXI.Width - 4) / (GetItemSize().Width + GetItemMargin().Horizontal));
+                    var regCount = Math.Max(1, (itemPanel.Width - 4) / (GetItemSize().Width + GetItemMargin().Horizontal));
                     // Round up so a partly filled last row still counts. For example, 9 items at 4
                     // per row make 3 rows.
                     count = (int)Math.Ceiling((float)itemsCount / (float)regCount);
@@ -54,10 +54,10 @@ namespace App.Listing
         {
             // When expanded, recompute and keep the preferred size, because GetNextHeight animates
             // toward it. When collapsed, the height follows hostControl instead.
-            if (yXTqZHHjtQ)
+            if (isExpanded)
             {
-                taLqJ9YwJc = CalculatePreferredSize();
-                this.Height = taLqJ9YwJc.Height;
+                lastPreferredSize = CalculatePreferredSize();
+                this.Height = lastPreferredSize.Height;
             }
             else
             {
@@ -65,7 +65,7 @@ namespace App.Listing
             }
 
             // Force a relayout so the tiles flow into the new height straight away.
-            h4s5uJOpXI.PerformLayout();
+            itemPanel.PerformLayout();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -126,7 +126,7 @@ namespace App.Listing
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateToggleImage(bool expanded)
         {
-            cBDqqAwA78.Image = Crwq9iUCxa.Images[expanded ? n5tqLfh1HV : n4Dqe1lOZK];
+            indicator.Image = indicatorImages.Images[expanded ? expandedImageIndex : collapsedImageIndex];
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -135,7 +135,7 @@ namespace App.Listing
             // Expansion runs over the span between the collapsed height and the last preferred
             // height computed by CalculatePreferredSize. For example, preferred 300 and collapsed
             // 40 give a range of 260.
-            float range = taLqJ9YwJc.Height - GetAppearance().CollapsedHeight;
+            float range = lastPreferredSize.Height - GetAppearance().CollapsedHeight;
             // GetAnimationStep is a percentage of that range per frame. A step of 10 on a range of
             // 260 moves 26 pixels.
             float step = range * GetAnimationStep() / 100f;
@@ -144,7 +144,7 @@ namespace App.Listing
             step = step < 1f ? 1f : step;
             float collapsedHeight = GetAppearance().CollapsedHeight;
 
-            if (yXTqZHHjtQ)
+            if (isExpanded)
             {
                 // Clamp the last step so the height lands exactly on the expanded height instead
                 // of overshooting it.
@@ -161,7 +161,7 @@ namespace App.Listing
                 {
                     // Once the target is reached this flag is cleared, so the caller can stop
                     // animating.
-                    vtWqDsOVP3 = false;
+                    isAnimating = false;
                 }
             }
             else
@@ -178,7 +178,7 @@ namespace App.Listing
                 }
                 else
                 {
-                    vtWqDsOVP3 = false;
+                    isAnimating = false;
                 }
             }
 

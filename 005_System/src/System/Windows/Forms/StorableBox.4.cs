@@ -20,7 +20,7 @@ namespace System.Windows.Forms
             {
                 // The item settings are stored on the shared item host, not on this control, so
                 // every getter reads whatever the host currently holds.
-                return GetHostItemMargin(GetItemHost());
+                return GetMargin(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -28,12 +28,12 @@ namespace System.Windows.Forms
             {
                 // Paddings are compared with a helper rather than ==, and only a differing value
                 // is stored and pushed down to the lists.
-                bool unchanged = !PaddingsDiffer(value, GetHostItemMargin(GetItemHost()));
+                bool unchanged = !IsPaddingChanged(value, GetMargin(GetItemHost()));
                 if (!unchanged)
                 {
                     // The host value is written before the lists are updated, so a list that reads
                     // the host while repainting already sees the new margin.
-                    SetHostItemMargin(GetItemHost(), value);
+                    SetMargin(GetItemHost(), value);
                     // The enumerator is taken and released by hand so that it is disposed in the
                     // finally block even if a list update throws.
                     System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
@@ -46,7 +46,7 @@ namespace System.Windows.Forms
                             // invalidated so that it redraws.
                             if (control is ItemListView)
                             {
-                                SetListItemMargin(control as ItemListView, value);
+                                SetButtonMargin(control as ItemListView, value);
                             }
 
                             InvalidateControlSurface(control);
@@ -127,18 +127,18 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetHostItemImageAlign(GetItemHost());
+                return GetContentAlignment(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                if (value == GetHostItemImageAlign(GetItemHost()))
+                if (value == GetContentAlignment(GetItemHost()))
                 {
                     return;
                 }
 
-                SetHostItemImageAlign(GetItemHost(), value);
+                SetContentAlignment(GetItemHost(), value);
                 System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
@@ -163,9 +163,9 @@ namespace System.Windows.Forms
                                 Control child = (Control)GetCurrentItem(childEnumerator);
                                 // Only node children take the new alignment, but every child of
                                 // the list is invalidated.
-                                if (child is tmXpsLfL1qSo0LUcca.ItemNode)
+                                if (child is Nodes.ItemNode)
                                 {
-                                    SetNodeImageAlign(child as tmXpsLfL1qSo0LUcca.ItemNode, value);
+                                    SetImageAlign(child as Nodes.ItemNode, value);
                                 }
 
                                 InvalidateControlSurface(child);
@@ -198,7 +198,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetHostTextAlign(GetItemHost());
+                return GetTextAlignment(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -206,12 +206,12 @@ namespace System.Windows.Forms
             {
                 // Same pattern as the image alignment: the value is stored on the host, then
                 // copied into every node of every list.
-                if (value == GetHostTextAlign(GetItemHost()))
+                if (value == GetTextAlignment(GetItemHost()))
                 {
                     return;
                 }
 
-                SetHostTextAlign(GetItemHost(), value);
+                SetTextAlign(GetItemHost(), value);
                 System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
@@ -226,9 +226,9 @@ namespace System.Windows.Forms
                                 while (MoveNextItem(childEnumerator))
                                 {
                                     Control child = (Control)GetCurrentItem(childEnumerator);
-                                    if (child is tmXpsLfL1qSo0LUcca.ItemNode)
+                                    if (child is Nodes.ItemNode)
                                     {
-                                        SetNodeTextAlign(child as tmXpsLfL1qSo0LUcca.ItemNode, value);
+                                        SetButtonTextAlign(child as Nodes.ItemNode, value);
                                     }
 
                                     InvalidateControlSurface(child);
@@ -262,7 +262,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetHostTextImageRelation(GetItemHost());
+                return GetTextImageRelation(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -270,12 +270,12 @@ namespace System.Windows.Forms
             {
                 // The relation is applied to nodes one list at a time; a list added after this
                 // setter runs picks the value up only from the host.
-                if (value == GetHostTextImageRelation(GetItemHost()))
+                if (value == GetTextImageRelation(GetItemHost()))
                 {
                     return;
                 }
 
-                SetHostTextImageRelation(GetItemHost(), value);
+                SetTextImageRelation(GetItemHost(), value);
                 System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
@@ -290,9 +290,9 @@ namespace System.Windows.Forms
                                 while (MoveNextItem(childEnumerator))
                                 {
                                     Control child = (Control)GetCurrentItem(childEnumerator);
-                                    if (child is tmXpsLfL1qSo0LUcca.ItemNode)
+                                    if (child is Nodes.ItemNode)
                                     {
-                                        SetNodeTextImageRelation(child as tmXpsLfL1qSo0LUcca.ItemNode, value);
+                                        SetButtonTextImageRelation(child as Nodes.ItemNode, value);
                                     }
 
                                     InvalidateControlSurface(child);
@@ -364,7 +364,7 @@ namespace System.Windows.Forms
                 SetHostClasslessMode(GetItemHost(), value);
                 // Switching between grouped and ungrouped layout empties the control collection,
                 // because the child controls built for one layout are not reused by the other.
-                ClearControlCollection(GetControlCollection(this));
+                ClearControls(GetControlCollection(this));
                 // The helper kept for ungrouped layout is released only when leaving that mode;
                 // turning the mode on leaves any existing helper in place.
                 if (!value && classlessHelper != null)

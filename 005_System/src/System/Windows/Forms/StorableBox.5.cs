@@ -83,10 +83,10 @@ namespace System.Windows.Forms
 			}
 			// Descriptions start from the default resource set; the localized set replaces it only
 			// when the current UI culture name equals the text stored under key 270.
-			ResourceManager resourceManager = (ResourceManager)CreateDefaultResources();
+			ResourceManager resourceManager = (ResourceManager)GetEmptyValue();
 			if (GetCultureName(GetUICulture()) == FeatureFlags.GetText(270))
 			{
-				resourceManager = (ResourceManager)CreateLocalizedResources();
+				resourceManager = (ResourceManager)GetResourceKey();
 			}
 			foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(this))
 			{
@@ -117,7 +117,7 @@ namespace System.Windows.Forms
 			}
 			// Members whose descriptors carry no attribute of the resolved type are left
 			// unchanged.
-			Attribute attribute = (Attribute)TypeDescriptor.GetAttributes(mem)[Type.GetTypeFromHandle(ResolveTypeHandle(16777315))];
+			Attribute attribute = (Attribute)TypeDescriptor.GetAttributes(mem)[Type.GetTypeFromHandle(GetTypeHandle(16777315))];
 			if (attribute == null)
 			{
 				return;
@@ -156,7 +156,7 @@ namespace System.Windows.Forms
 			{
 				// Groups are compared by reference, so an equal but different group object finds
 				// no host.
-				if (control is ItemListView && GetHostGroup(control) == (object)group)
+				if (control is ItemListView && GetTag(control) == (object)group)
 				{
 					return control as ItemListView;
 				}
@@ -175,9 +175,9 @@ namespace System.Windows.Forms
 				SetHostExpanded(marker, true);
 				if (NeedsRegistration(marker))
 				{
-					RegisterHost(GetItemHost(), marker);
+					AddGroupItem(GetItemHost(), marker);
 				}
-				SetGroupForeColor(marker, GetHostForeColor(GetItemHost()));
+				SetButtonForeColor(marker, GetForeColor(GetItemHost()));
 				SetGroupIndex(marker, GetHostCount(GetItemHost()));
 				SetGroupValue(marker, GetHostValue(GetItemHost()));
 				SetGroupColor(marker, GetHostColor(GetItemHost()));
@@ -207,12 +207,12 @@ namespace System.Windows.Forms
 				host = new ItemListView(ref bannerStyle);
 				// Unlike a group marker, which always starts expanded, a host starts in its
 				// group's own expanded state.
-				SetHostExpanded(host, GetGroupExpanded(group));
+				SetHostExpanded(host, IsGroupExpanded(group));
 				if (NeedsRegistration(host))
 				{
-					RegisterHost(GetItemHost(), host);
+					AddGroupItem(GetItemHost(), host);
 				}
-				SetGroupForeColor(host, GetHostForeColor(GetItemHost()));
+				SetButtonForeColor(host, GetForeColor(GetItemHost()));
 				SetGroupIndex(host, GetHostCount(GetItemHost()));
 				SetGroupValue(host, GetHostValue(GetItemHost()));
 				SetGroupColor(host, GetHostColor(GetItemHost()));

@@ -29,7 +29,7 @@ namespace System.Windows.Forms
 			// Attaching comes before the appearance copies, so every value below lands on a marker
 			// that already belongs to the item host.
 			if(IsDetached(e))
-				AttachToHost(GetItemHost(), e);
+				AddGroupItem(GetItemHost(), e);
 			// The index is the host's count taken at this moment, so a marker updated later gets
 			// the count as it is then.
 			SetGroupIndex(e, GetHostCount(GetItemHost()));
@@ -58,9 +58,9 @@ namespace System.Windows.Forms
 				return;
 			// The expanded state follows the group, so collapsing a group carries over to its list
 			// on the next update.
-			SetGroupExpanded(e, GetGroupExpanded(o));
+			SetGroupExpanded(e, IsGroupExpanded(o));
 			if(IsDetached(e))
-				AttachToHost(GetItemHost(), e);
+				AddGroupItem(GetItemHost(), e);
 			SetGroupIndex(e, GetHostCount(GetItemHost()));
 			SetGroupValue(e, GetHostValue(GetItemHost()));
 			SetGroupColor(e, GetHostColor(GetItemHost()));
@@ -74,9 +74,9 @@ namespace System.Windows.Forms
 			SetGroupSize(e, GetHostSize(GetItemHost()));
 			// The host's appearance is applied first and the group's text, items, image list and
 			// tag after, so the group's own content is set last.
-			SetListText(e, GetGroupText(o));
+			SetButtonText(e, GetGroupText(o));
 			SetListItems(e, GetGroupItems(o));
-			SetListImageList(e, GetGroupImageList(o));
+			SetButtonImage(e, GetGroupImage(o));
 			SetListTag(e, GetGroupTag(o));
 			// The repaint is requested only after both the host and the group values are applied.
 			InvalidateControlSurface(e);
@@ -138,11 +138,11 @@ namespace System.Windows.Forms
 		{
 			// This handler field serves the mouse-leave event and follows the same rules as the
 			// other item events.
-			if(this.SLDSolebNI==null)
+			if(this.itemMouseLeave==null)
 				return;
 			if(item==null)
 				return;
-			this.SLDSolebNI(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
+			this.itemMouseLeave(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
 		}
 
 		/// <summary>

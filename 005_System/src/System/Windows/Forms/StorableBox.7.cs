@@ -99,7 +99,7 @@ namespace System.Windows.Forms
             // the timer runs.
             isLayoutSuspended = true;
             base.OnMouseWheel(e);
-            tInSICUEUS.Start();
+            scrollTimer.Start();
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -111,8 +111,8 @@ namespace System.Windows.Forms
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public StorableBox() {
-            Pw4SePdarL = null;
-            EI0SakaIGv = 1;
+            components = null;
+            borderSize = 1;
             borderColor = SystemColors.ControlDark;
             backgroundTint = SystemColors.Window;
             groups = new StorableGroupCollection();

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using App.Listing;
+using Nodes;
+using Rendering;
 
 namespace System.Windows.Forms {
 	public partial class StorableBox : UserControl {

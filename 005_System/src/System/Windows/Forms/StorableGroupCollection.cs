@@ -105,5 +105,16 @@ namespace System.Windows.Forms
 			Array.Sort<StorableGroup>(result);
 			return result;
 		}
+
+		/// <summary>
+		/// Groups ordered by the time they last changed, oldest first when ascending.
+		/// </summary>
+		public object SortByModificationDate(bool ascending)
+		{
+			StorableGroup[] result = this.ToArray(true);
+			if (!ascending)
+				Array.Reverse(result);
+			return result;
+		}
 	}
 }

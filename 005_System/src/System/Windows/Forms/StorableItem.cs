@@ -109,6 +109,11 @@ namespace System.Windows.Forms
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public StorableItem() : this(null, string.Empty, string.Empty, null)
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public StorableItem(string text, string description) : this(null, text, description)
         {
         }
