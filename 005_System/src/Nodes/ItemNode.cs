@@ -18,6 +18,7 @@ namespace Nodes
 		{
 			SetStyle(ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
 			SetStyle(ControlStyles.Selectable, false);
+			TextImageRelation = TextImageRelation.ImageBeforeText;
 			HoverForeColor = SystemColors.ControlText;
 			HoverBackColor = SystemColors.GradientInactiveCaption;
 			BorderColor = SystemColors.ActiveBorder;
