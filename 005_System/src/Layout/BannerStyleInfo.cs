@@ -11,7 +11,6 @@ namespace Layout
 	/// share: appearance values, owner box, view style, exclusive and classless mode, selected
 	/// item, registered and active lists, and the item events.
 	/// </summary>
-	[Serializable]
 	internal class BannerStyleInfo
 	{
 		// Banner.
