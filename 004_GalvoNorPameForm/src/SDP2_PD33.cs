@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using GalvoNor.Properties;
-using GalvoNor.EquipmentControl;
-using GalvoNor.FormBase;
 
 namespace GalvoNor.PameForm
 {
