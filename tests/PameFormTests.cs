@@ -35,7 +35,8 @@ public class PameFormTests
 
     private static void Click(Control form, string name)
     {
-        Find<ButtonBase>(form, name).PerformClick();
+        var control = Find<ButtonBase>(form, name);
+        if (control is Button) ((Button)control).PerformClick(); else ((RadioButton)control).PerformClick();
         Application.DoEvents();
     }
 
@@ -143,7 +144,7 @@ public class PameFormTests
     {
         var buf = new byte[count];
         string errMsg;
-        Assert.True(Communication.USB_DSPtoPC(group, command, ref buf, 0, count, out errMsg), errMsg);
+        Assert.True(UsbConnect_DD.Communication.USB_DSPtoPC(group, command, ref buf, 0, count, out errMsg), errMsg);
         return Encoding.ASCII.GetString(buf);
     }
 
@@ -159,11 +160,11 @@ public class PameFormTests
                 Assert.Equal("寫入成功!", Find<Label>(pc07, "label3").Text);
                 Assert.Equal("FB2E", Read(0x0C, 7, 4));
 
-                Communication.DataTypeSwitch(dataType.Int32);
+                UsbConnect_DD.Communication.DataTypeSwitch(dataType.Int32);
                 Find<NumericUpDown>(pc07, "numericUpDownval").Value = 5000;
                 Click(pc07, "buttonWrite");
                 Assert.Equal("00001388", Read(0x0C, 7, 8));
-                Communication.DataTypeSwitch(dataType.Int16);
+                UsbConnect_DD.Communication.DataTypeSwitch(dataType.Int16);
 
                 LRAP_USB.Answering = false;
                 Click(pc07, "buttonWrite");
@@ -184,7 +185,7 @@ public class PameFormTests
         finally
         {
             LRAP_USB.Answering = true;
-            Communication.DataTypeSwitch(dataType.Int16);
+            UsbConnect_DD.Communication.DataTypeSwitch(dataType.Int16);
         }
     }
 }

@@ -51,8 +51,6 @@ namespace GalvoNor.PameForm
             // 
             // GalvoNorNumPameForm
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(584, 322);
             this.Controls.Add(this.numericUpDownval);
             this.Name = "GalvoNorNumPameForm";

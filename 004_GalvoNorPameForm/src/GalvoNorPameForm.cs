@@ -199,8 +199,6 @@ namespace GalvoNor.PameForm
             // 
             // GalvoNorPameForm
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(584, 322);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.label4);

@@ -67,8 +67,6 @@ namespace GalvoNor.PameForm
             // 
             // GalvoNorTextPameForm
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(584, 322);
             this.Controls.Add(this.textBoxval);
             this.Name = "GalvoNorTextPameForm";

@@ -251,7 +251,7 @@ namespace GalvoNor.PameForm
             this.tableLayoutPanelinf.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
             this.tableLayoutPanelinf.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
             this.tableLayoutPanelinf.Controls.Add(this.label8, 3, 1);
-            this.tableLayoutPanelinf.Controls.Add(this.label9, 0, 1);
+            this.tableLayoutPanelinf.Controls.Add(this.label9, 1, 1);
             this.tableLayoutPanelinf.Controls.Add(this.label6, 0, 1);
             this.tableLayoutPanelinf.Controls.Add(this.label11, 3, 0);
             this.tableLayoutPanelinf.Controls.Add(this.label12, 2, 0);

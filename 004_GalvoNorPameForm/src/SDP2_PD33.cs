@@ -214,7 +214,7 @@ namespace GalvoNor.PameForm
             tableLayoutPanelinf.Controls.Add(label13, 1, 0);
             tableLayoutPanelinf.Controls.Add(label14, 0, 0);
             tableLayoutPanelinf.Controls.Add(label8, 3, 1);
-            tableLayoutPanelinf.Controls.Add(label9, 1, 1);
+            tableLayoutPanelinf.Controls.Add(label9, 2, 1);
             tableLayoutPanelinf.Controls.Add(label7, 1, 1);
             tableLayoutPanelinf.Controls.Add(label6, 0, 1);
             tableLayoutPanelinf.Location = new Point(3, 3);
