@@ -92,6 +92,9 @@ public class PameFormTests
                 else
                 {
                     Assert.True(new[] { "x0", "y0", "z0", "u0" }.All(r => Checked(form, "radioButton" + r)));
+                    // The digit diagram reads as the value is built: u z y x.
+                    var xyz = Find<TableLayoutPanel>(form, "tableLayoutPanelxyz");
+                    Assert.Equal("uzyx", string.Concat(Enumerable.Range(0, 4).Select(i => xyz.GetControlFromPosition(i, 0).Text)));
                     Assert.Equal("0000h", form.PameValue);
                     Click(form, "radioButtonx1");
                     Click(form, "radioButtonz1");

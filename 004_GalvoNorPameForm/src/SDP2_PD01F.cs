@@ -410,10 +410,10 @@ namespace GalvoNor.PameForm
             tableLayoutPanelxyz.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
             tableLayoutPanelxyz.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
             tableLayoutPanelxyz.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 25F));
-            tableLayoutPanelxyz.Controls.Add(label17, 0, 0);
-            tableLayoutPanelxyz.Controls.Add(label16, 0, 0);
+            tableLayoutPanelxyz.Controls.Add(label17, 2, 0);
+            tableLayoutPanelxyz.Controls.Add(label16, 3, 0);
             tableLayoutPanelxyz.Controls.Add(label15, 0, 0);
-            tableLayoutPanelxyz.Controls.Add(label7, 0, 0);
+            tableLayoutPanelxyz.Controls.Add(label7, 1, 0);
             tableLayoutPanelxyz.Location = new Point(12, 45);
             tableLayoutPanelxyz.Name = "tableLayoutPanelxyz";
             tableLayoutPanelxyz.RowCount = 1;
