@@ -10,4 +10,4 @@ dotnet build tests/Tests.csproj -nologo -v q
 runner="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all MONO_HELP_VIEWER="$PWD/stubs/help-viewer"
 cd tests/bin/Debug/net48
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow
+timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" Tests.dll -noshadow
