@@ -104,7 +104,7 @@ public class CommunicationTests
     [Fact]
     public void RelocaleTranslatesThroughTheLanguageFile()
     {
-        string dir = Path.Combine(Path.GetTempPath(), "galvonor-lang");
+        string dir = Path.Combine(Path.GetTempPath(), "galvonor-語言");
         Directory.CreateDirectory(dir);
         File.WriteAllText(Path.Combine(dir, "Language.en.ini"),
             "[en]\r\n錯誤=Error\r\n訊息 = Message\r\nUSB設備已經被關閉=USB device closed\r\n", new UTF8Encoding(true));

@@ -18,11 +18,15 @@ static long read_utf16(const wchar16 *wpath, wchar16 **out)
 {
     char path[4096];
     size_t n = 0;
-    for (; wpath[n] && n < sizeof(path) - 4; n++) {
-        wchar16 c = wpath[n];
+    for (size_t i = 0; wpath[i] && n < sizeof(path) - 4; i++) {
+        unsigned c = wpath[i];
         if (c == '\\') c = '/';
-        if (c < 0x80) path[n] = (char)c;
-        else return -1;
+        if (c >= 0xD800 && c < 0xDC00 && wpath[i + 1] >= 0xDC00 && wpath[i + 1] < 0xE000)
+            c = 0x10000 + ((c - 0xD800) << 10) + (wpath[++i] - 0xDC00);
+        if (c < 0x80) path[n++] = (char)c;
+        else if (c < 0x800) { path[n++] = (char)(0xC0 | c >> 6); path[n++] = (char)(0x80 | (c & 0x3F)); }
+        else if (c < 0x10000) { path[n++] = (char)(0xE0 | c >> 12); path[n++] = (char)(0x80 | ((c >> 6) & 0x3F)); path[n++] = (char)(0x80 | (c & 0x3F)); }
+        else { path[n++] = (char)(0xF0 | c >> 18); path[n++] = (char)(0x80 | ((c >> 12) & 0x3F)); path[n++] = (char)(0x80 | ((c >> 6) & 0x3F)); path[n++] = (char)(0x80 | (c & 0x3F)); }
     }
     path[n] = 0;
     FILE *f = fopen(path, "rb");
