@@ -31,13 +31,13 @@ public class MainFormTests
             try
             {
                 Form main = GlobalVariable.MainForm;
-                if (step == 0 && main != null && main.Visible)
+                StorableBox box = main == null ? null : Find<StorableBox>(main);
+                ItemNode tile = box?.Controls.Cast<Control>().SelectMany(l => l.Controls.Cast<Control>())
+                    .SelectMany(p => p.Controls.OfType<ItemNode>()).SingleOrDefault(t => t.Text == "SDP2_PA14");
+                if (step == 0 && tile != null && main.Visible)
                 {
                     step = 1;
-                    StorableBox box = Find<StorableBox>(main);
                     groups = box.Items.ToArray().Select(g => g.Text).ToArray();
-                    ItemNode tile = box.Controls.Cast<Control>().SelectMany(l => l.Controls.Cast<Control>())
-                        .SelectMany(p => p.Controls.OfType<ItemNode>()).Single(t => t.Text == "SDP2_PA14");
                     // Clicked after this tick returns, so the timer goes on ticking while the dialog is open.
                     main.BeginInvoke((Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(tile, new object[] { EventArgs.Empty })));
@@ -45,7 +45,7 @@ public class MainFormTests
                 else if (step == 1 && Application.OpenForms.OfType<SDP2_PA14>().Any(f => f.Visible))
                 {
                     step = 2;
-                    SDP2_PA14 dialog = Application.OpenForms.OfType<SDP2_PA14>().Single();
+                    SDP2_PA14 dialog = Application.OpenForms.OfType<SDP2_PA14>().First(f => f.Visible);
                     shown = new[] { "label10", "label9", "label20", "label6" }.Select(n => Field<Label>(dialog, n).Text).ToArray();
                     Field<NumericUpDown>(dialog, "numericUpDownval").Value = 20000;
                     Field<Button>(dialog, "buttonWrite").PerformClick();
@@ -55,7 +55,7 @@ public class MainFormTests
                     onDrive = Encoding.ASCII.GetString(buf);
                     Field<Button>(dialog, "buttonOk").PerformClick();
                 }
-                else if (step == 2 && !Application.OpenForms.OfType<SDP2_PA14>().Any())
+                else if (step == 2 && !Application.OpenForms.OfType<SDP2_PA14>().Any(f => f.Visible))
                 {
                     status = main.Controls.OfType<Label>().Single().Text;
                     main.Close();
