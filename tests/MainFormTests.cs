@@ -23,7 +23,7 @@ public class MainFormTests
         Exception failure = null;
         string[] groups = null, shown = null;
         string status = null, onDrive = null;
-        int step = 0;
+        int step = 0, dialogLeft = -1;
         var timer = new Timer { Interval = 300 };
         var started = DateTime.Now;
         timer.Tick += (s, e) =>
@@ -46,12 +46,13 @@ public class MainFormTests
                 {
                     step = 2;
                     SDP2_PA14 dialog = Application.OpenForms.OfType<SDP2_PA14>().First(f => f.Visible);
+                    dialogLeft = dialog.Left;
                     shown = new[] { "label10", "label9", "label20", "label6" }.Select(n => Field<Label>(dialog, n).Text).ToArray();
-                    Field<NumericUpDown>(dialog, "numericUpDownval").Value = 20000;
+                    Field<NumericUpDown>(dialog, "numericUpDownval").Value = 4194304;
                     Field<Button>(dialog, "buttonWrite").PerformClick();
-                    var buf = new byte[4];
+                    var buf = new byte[8];
                     string errMsg;
-                    UsbConnect_DD.Communication.USB_DSPtoPC(0x0A, 14, ref buf, 0, 4, out errMsg);
+                    UsbConnect_DD.Communication.USB_DSPtoPC(0x0A, 14, ref buf, 0, 8, out errMsg);
                     onDrive = Encoding.ASCII.GetString(buf);
                     Field<Button>(dialog, "buttonOk").PerformClick();
                 }
@@ -74,11 +75,14 @@ public class MainFormTests
         timer.Start();
         typeof(GlobalVariable).Assembly.EntryPoint.Invoke(null, null);
         timer.Dispose();
+        UsbConnect_DD.Communication.DataTypeSwitch(UsbConnect_DD.dataType.Int16);
 
         Assert.Null(failure);
         Assert.Equal(new[] { "PA", "PB", "PC", "PD" }, groups);
         Assert.Equal(new[] { "PA14", "10000", "4~4194304", "Pulse/rev" }, shown);
-        Assert.Equal("4E20", onDrive);
-        Assert.Equal("PA14 = 20000", status);
+        Assert.True(dialogLeft >= 0, "dialog left edge " + dialogLeft);
+        // The start sends 32-bit values: PA14 = 4194304 takes both of the drive's words.
+        Assert.Equal("00400000", onDrive);
+        Assert.Equal("PA14 = 4194304", status);
     }
 }

@@ -118,6 +118,7 @@ namespace GalvoNor
             this.Controls.Add(this.storableBox);
             this.Controls.Add(this.labelStatus);
             this.Name = "MainForm";
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = GlobalVariable.MessageBoxTitle;
             this.ResumeLayout(false);
         }

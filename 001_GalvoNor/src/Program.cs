@@ -13,6 +13,7 @@ namespace GalvoNor
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            UsbConnect_DD.Communication.DataTypeSwitch(UsbConnect_DD.dataType.Int32);
             GlobalVariable.MainForm = new MainForm();
             Application.Run(GlobalVariable.MainForm);
         }
