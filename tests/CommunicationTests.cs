@@ -51,6 +51,39 @@ public class CommunicationTests
     }
 
     [Fact]
+    public void FrameFieldsKeepTheirWidths()
+    {
+        var console = Console.Out;
+        var sent = new StringWriter();
+        string errMsg;
+        try
+        {
+            Console.SetOut(sent);
+            Assert.True(Write("1234", 0x100, 0x0A, out errMsg), errMsg);
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        Assert.StartsWith(GalvoNor.CommunicationUtility.BytesToHex(Encoding.ASCII.GetBytes(":01060100000A1234"), true), sent.ToString());
+
+        // 256 bytes do not fit the two-digit byte count.
+        Assert.False(Write(new string('1', 512), 0x0B, 1, out errMsg));
+        Assert.Equal(UsbGlobal.MessageString[4], errMsg);
+        Assert.Equal("0000", Read(0x0B, 100, 4));
+    }
+
+    /// <summary>A drive whose reply stops after echoing the request's first 13 characters.</summary>
+    private class TruncatingDrive : GalvoNor.IUsbDriver
+    {
+        public bool IsOpen => true;
+        public bool ForcedClose => false;
+        public bool Available = true;
+        public void ForceAvailable(bool available) => Available = available;
+        public void Transaction(byte[] request, byte[] reply, bool waitReply) => Array.Copy(request, reply, 13);
+    }
+
+    [Fact]
     public void ReadOfUnwrittenWordsGivesZeros()
     {
         var buf = Encoding.ASCII.GetBytes("..........");
@@ -82,10 +115,17 @@ public class CommunicationTests
             Assert.False(Communication.USB_DSPtoPC(0x0A, 1, ref buf, 0, 4, out errMsg));
             Assert.Equal(UsbGlobal.MessageString[2], errMsg);
             Assert.False(usb.Available);
+
+            var truncating = new TruncatingDrive();
+            UsbGlobal.USB = truncating;
+            Assert.False(Write("0001", 0x0A, 1, out errMsg));
+            Assert.Equal(UsbGlobal.MessageString[2], errMsg);
+            Assert.False(truncating.Available);
             Assert.Equal(0, UsbGlobal.ReadyCommunicationFlag);
         }
         finally
         {
+            UsbGlobal.USB = usb;
             usb.IsOpen = true;
             usb.ForcedClose = false;
             LRAP_USB.Answering = true;

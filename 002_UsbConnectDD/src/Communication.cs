@@ -45,6 +45,12 @@ namespace UsbConnect_DD
                 errMsg = GlobalVariable.USB.ForcedClose ? GlobalVariable.MessageString[0] : GlobalVariable.MessageString[1];
                 return false;
             }
+            // The byte count goes out as two hex digits, so one frame carries at most 0xFF bytes.
+            if (count / 2 > 0xFF)
+            {
+                errMsg = GlobalVariable.MessageString[4];
+                return false;
+            }
             // The packet is built from a copy; write_data itself is not changed here.
             var data = new List<byte>(write_data).ToArray();
             Interlocked.Exchange(ref GlobalVariable.ReadyCommunicationFlag, 1);
@@ -85,8 +91,8 @@ namespace UsbConnect_DD
             }
 
             //グループコード
-            var largeFlag = (group > 0x100 || command > 0x100);
-            // A group or command above 0x100 switches both codes to four hex digits, moving every
+            var largeFlag = (group >= 0x100 || command >= 0x100);
+            // A group or command of 0x100 or more switches both codes to four hex digits, moving every
             // later field four positions past what the size above allowed for.
             var i = 5;
             str = largeFlag ? @group.ToString("X4") : @group.ToString("X2");
@@ -158,8 +164,8 @@ namespace UsbConnect_DD
 
             try
             {
-                // Up to three attempts. A timeout or a failed check tries again, while
-                // InvalidOperationException or IOException ends at once.
+                // Up to three attempts. A timeout, a failed check or a reply that is not hex tries
+                // again, while InvalidOperationException or IOException ends at once.
                 for (var k = 0; k < 3; k++)
                 {
                     try
@@ -212,6 +218,9 @@ namespace UsbConnect_DD
                         }
                     }
                     catch (TimeoutException)
+                    {
+                    }
+                    catch (FormatException)
                     {
                     }
                 }
