@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -136,8 +137,11 @@ public class GalvoNorTests
     {
         string log = Path.GetTempFileName();
         Environment.SetEnvironmentVariable("HELP_VIEWER_LOG", log);
+        string directory = Environment.CurrentDirectory;
         try
         {
+            // As after a file dialog has changed the current directory.
+            Environment.CurrentDirectory = Path.GetTempPath();
             GlobalVariable.UpdateServoType("0004");
             GlobalVariable.ShowHelp(null);
             GlobalVariable.UpdateServoType("0001");
@@ -148,10 +152,11 @@ public class GalvoNorTests
             }
             string[] shown = File.ReadAllLines(log);
             Array.Sort(shown);
-            Assert.Equal(new[] { Path.GetFullPath("SDA_help.chm"), "SDE_help.chm" }, shown);
+            Assert.Equal(new[] { "SDA_help.chm", "SDE_help.chm" }.Select(f => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f)), shown);
         }
         finally
         {
+            Environment.CurrentDirectory = directory;
             GlobalVariable.UpdateServoType("0000");
             File.Delete(log);
         }

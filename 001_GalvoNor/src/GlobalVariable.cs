@@ -682,16 +682,15 @@ namespace GalvoNor
         /// </summary>
         public static void ShowHelp(Control owner, HelpNavigator helpNavigator, object topic)
         {
-            // Only this default path is made absolute, and only for SDA or the SDB fallback. Every
-            // type listed below replaces it with a bare file name, which is resolved relative to
-            // the current directory.
-            string helpFile = Path.GetFullPath(ServoType == ServoTypes.SDA ? "SDA_help.chm" : "SDB_help.chm");
+            // The help files lie beside the program, whatever the current directory is.
+            string helpFile = ServoType == ServoTypes.SDA ? "SDA_help.chm" : "SDB_help.chm";
             if (ServoType == ServoTypes.BRAMEVIA) helpFile = "BRAMEVIA_help.chm";
             else if (ServoType == ServoTypes.SDE) helpFile = "SDE_help.chm";
             else if (ServoType == ServoTypes.SDP_E) helpFile = "SDP_help.chm";
             else if (ServoType == ServoTypes.SDP_E2) helpFile = "SDP_help.chm";
             else if (ServoType == ServoTypes.SDE_P) helpFile = "SDE2_help.chm";
             else if (ServoType == ServoTypes.SDC_A) helpFile = "SDC_help.chm";
+            helpFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, helpFile);
             
             // A topic is used only together with HelpNavigator.Topic. A null topic, or any other
             // navigator except Index, falls back to opening the help file at its default page.
