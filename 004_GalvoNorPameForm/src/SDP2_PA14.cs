@@ -75,6 +75,7 @@ namespace GalvoNor.PameForm
             SDP2_PA14_1 box = new SDP2_PA14_1();
             // Modal: the user must close the example dialog before returning to this form.
             box.ShowDialog();
+            box.Dispose();
         }
 
         private void tableLayoutPanelinf_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
