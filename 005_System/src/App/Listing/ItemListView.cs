@@ -107,7 +107,7 @@ namespace App.Listing
             node.ShowText = appearance.ShowText;
             node.Text = info.Text;
             node.TextMargin = appearance.TextMargin;
-            node.TextAlign = ContentAlignment.MiddleLeft;
+            node.TextAlign = appearance.TextAlign;
             node.Image = info.Image;
             node.Enabled = info.Enabled;
             node.Description = info.Description;

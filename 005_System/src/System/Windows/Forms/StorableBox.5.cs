@@ -117,7 +117,7 @@ namespace System.Windows.Forms
 			}
 			// Members whose descriptors carry no attribute of the resolved type are left
 			// unchanged.
-			Attribute attribute = (Attribute)TypeDescriptor.GetAttributes(mem)[Type.GetTypeFromHandle(GetTypeHandle(16777315))];
+			Attribute attribute = (Attribute)mem.Attributes[Type.GetTypeFromHandle(GetTypeHandle(16777315))];
 			if (attribute == null)
 			{
 				return;

@@ -75,9 +75,10 @@ namespace System.Windows.Forms
             Rectangle rect =
                 new Rectangle(halfDif, halfDif,
                     Width - BorderSize, Height - BorderSize);
-            e.Graphics.DrawRectangle(
-                new Pen(BorderColor, BorderSize),
-                rect);
+            using (Pen pen = new Pen(BorderColor, BorderSize))
+                e.Graphics.DrawRectangle(
+                    pen,
+                    rect);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

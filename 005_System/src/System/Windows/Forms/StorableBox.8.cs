@@ -216,9 +216,12 @@ namespace System.Windows.Forms
 			if (listView == null)
 				return;
 
-			// Unlike the other handlers, a double-click takes the group straight from the list's
-			// Tag, even on a group marker.
-			OnItemDoubleClick(listView.Tag as StorableGroup, item.Tag as StorableItem);
+			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
+
+			if (listView is Rendering.GroupMarker)
+				itemParentGroup = FindGroupOf(item.Tag as StorableItem);
+
+			OnItemDoubleClick(itemParentGroup, item.Tag as StorableItem);
 		}
 
 		private void HandleItemMouseDown(Object e, MouseEventArgs s)
