@@ -2,7 +2,7 @@
 # Builds and starts the program with Mono on the user's display.
 set -e
 cd "$(dirname "$0")"
-dotnet build 001_GalvoNor/GalvoNor.csproj -nologo -v q
+dotnet build GalvoNor/GalvoNor.csproj -nologo -v q
 export MONO_IOMAP=all MONO_HELP_VIEWER="$PWD/stubs/help-viewer"
-cd 001_GalvoNor/bin/Debug/net48
+cd GalvoNor/bin/Debug/net48
 exec mono GalvoNor.exe
