@@ -239,15 +239,15 @@ namespace GalvoNor
         /// <summary>
         /// 伺服電流值
         /// </summary>
-        private static String Pa43 = "0000";
+        private static String pa43 = "0000";
         /// <summary>
         /// 目前必須聚焦的控制項
         /// </summary>
-        private static int Currentfocus = 0;
+        private static int currentFocus = 0;
         /// <summary>
         /// log的二進位檔
         /// </summary>
-        private static string EPPROM_Encoder = "";
+        private static string eppromEncoder = "";
         /// <summary>
         /// 驅動器的版本字串
         /// </summary>
@@ -460,11 +460,11 @@ namespace GalvoNor
         {
             get
             {
-                return Pa43;
+                return pa43;
             }
             set
             {
-                Pa43 = value;
+                pa43 = value;
             }
         }
 
@@ -475,11 +475,11 @@ namespace GalvoNor
         {
             get
             {
-                return Currentfocus;
+                return currentFocus;
             }
             set
             {
-                Currentfocus = value;
+                currentFocus = value;
             }
         }
 
@@ -490,11 +490,11 @@ namespace GalvoNor
         {
             get
             {
-                return EPPROM_Encoder;
+                return eppromEncoder;
             }
             set
             {
-                EPPROM_Encoder = value;
+                eppromEncoder = value;
             }
         }
 
@@ -561,12 +561,12 @@ namespace GalvoNor
             value = (Byte)(~value);
             value++;
             //將目前LRC的byte，轉成字串2位數的字串(大寫)，分別放到數字陣列裡面
-            String temp = ((Byte)(value & 0xFF)).ToString("X2");
+            String lrcText = value.ToString("X2");
             // The LRC goes out as two uppercase ASCII hex characters right after the data. The
             // caller must leave at least two free bytes at packet[length] and packet[length+1]; CR
             // and LF come after that and are not written here.
-            packet[length] = (Byte)(temp[0]);
-            packet[length + 1] = (Byte)(temp[1]);
+            packet[length] = (Byte)lrcText[0];
+            packet[length + 1] = (Byte)lrcText[1];
             return true;
         }
 
@@ -579,31 +579,31 @@ namespace GalvoNor
         public static void CRC(byte[] packet, int length)
         {
             //此multinomial=1000 0000 0000 0101
-            int nLrc = 0xFFFF;
+            int nCrc = 0xFFFF;
 
-            int Flag;
-            for (int nDataLength = 0; nDataLength < length; nDataLength++)
+            int nLowBit;
+            for (int nDataIndex = 0; nDataIndex < length; nDataIndex++)
             {
-                //和8bit的資料做XOR，並且XOR結果存回給LRC
-                nLrc ^= packet[nDataLength];
+                //和8bit的資料做XOR，並且XOR結果存回給CRC
+                nCrc ^= packet[nDataIndex];
 
                 for (int j = 0; j < 8; j++)
                 {
-                    Flag = nLrc & 0x0001;
+                    nLowBit = nCrc & 0x0001;
                     // The low bit is saved before the shift because it decides whether the
                     // polynomial is XORed in after shifting.
-                    nLrc >>= 1;
+                    nCrc >>= 1;
                     //假如XOR是1，就和MULTINOMIAL=1A001做XOR
-                    if (Flag == 1)
+                    if (nLowBit == 1)
                     {
-                        nLrc ^= 0xA001;
+                        nCrc ^= 0xA001;
                     }
                 }
             }
             //最後將低位元指定到buffer裡length的位置
-            packet[length] = (byte)(nLrc & 0xFF);
+            packet[length] = (byte)(nCrc & 0xFF);
             //最後將高位元指定到buffer裡length+1的位置
-            packet[length + 1] = (byte)((nLrc & 0xFF00) >> 8);
+            packet[length + 1] = (byte)((nCrc & 0xFF00) >> 8);
         }
 
         /// <summary>
@@ -617,8 +617,7 @@ namespace GalvoNor
             }
             // GetTypes can throw ReflectionTypeLoadException when a type fails to load. The match
             // is on the short name only, so the namespace is ignored.
-            Type[] types = assembly.GetTypes();
-            foreach (Type type in types)
+            foreach (Type type in assembly.GetTypes())
             {
                 if (type.Name == typeName)
                 {
@@ -758,8 +757,7 @@ namespace GalvoNor
         /// </summary>
         public static ServoTypes UpdateServoType(string devNo)
         {
-            ServoTypes servoType = GetServoType(devNo);
-            GlobalVariable.ServoType = servoType;
+            GlobalVariable.ServoType = GetServoType(devNo);
             return GlobalVariable.ServoType;
         }
 
@@ -973,7 +971,7 @@ namespace GalvoNor
 
         public static string GetServoTypeDesc(ServoTypes servoType)
         {
-            return GetServoTypeDesc(((object)servoType).ToString());
+            return GetServoTypeDesc(servoType.ToString());
         }
 
         /// <summary>
