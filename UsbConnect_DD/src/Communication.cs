@@ -95,13 +95,13 @@ namespace UsbConnect_DD
             // A group or command of 0x100 or more switches both codes to four hex digits, moving every
             // later field four positions past what the size above allowed for.
             var i = 5;
-            str = largeFlag ? @group.ToString("X4") : @group.ToString("X2");
+            str = largeFlag ? group.ToString("X4") : group.ToString("X2");
             for (var j = 0; j < str.Length; j++)
             {
                 packet[i++] = (byte)str[j];
             }
             //コマンドコード
-            str = largeFlag ? @command.ToString("X4") : @command.ToString("X2");
+            str = largeFlag ? command.ToString("X4") : command.ToString("X2");
             for (var j = 0; j < str.Length; j++)
             {
                 packet[i++] = (byte)str[j];
@@ -147,13 +147,13 @@ namespace UsbConnect_DD
             }
 
             //LRC算出
-            LRC(packet, i);
+            GalvoNor.GlobalVariable.LRC(packet, i);
 
 
             //CR＋LF
-            var etcl = packet.Length - 2;
-            packet[etcl] = 0x0D;
-            packet[etcl + 1] = 0x0A;
+            var crlfIndex = packet.Length - 2;
+            packet[crlfIndex] = CR;
+            packet[crlfIndex + 1] = LF;
 
             //PC→DSPに送信
 
@@ -280,21 +280,21 @@ namespace UsbConnect_DD
             packet[3] = 0x30;
             packet[4] = 0x33;
             //グループコード
-            str = @group.ToString("X2");
+            str = group.ToString("X2");
             packet[5] = System.Convert.ToByte(str[0]);
             packet[6] = System.Convert.ToByte(str[1]);
             //コマンドコード
-            str = @command.ToString("X2");
+            str = command.ToString("X2");
             packet[7] = System.Convert.ToByte(str[0]);
             packet[8] = System.Convert.ToByte(str[1]);
             //行数データ
-            str = @blockCount.ToString("X4");
+            str = blockCount.ToString("X4");
             packet[9] = System.Convert.ToByte(str[0]);
             packet[10] = System.Convert.ToByte(str[1]);
             packet[11] = System.Convert.ToByte(str[2]);
             packet[12] = System.Convert.ToByte(str[3]);
             //LRC
-            LRC(packet, 13);
+            GalvoNor.GlobalVariable.LRC(packet, 13);
             //CR＋LF
             packet[15] = CR;
             packet[16] = LF;
@@ -319,9 +319,9 @@ namespace UsbConnect_DD
                         // and command are not compared. Positions 5 and 6 must parse as hex.
                         // Length - 4 is 7 + count, so LRC gets the odd length it needs only when
                         // count is even.
-                        if (LRC(readBuf, readBuf.Length - 4)
+                        if (GalvoNor.GlobalVariable.LRC(readBuf, readBuf.Length - 4)
                             && Byte.TryParse(System.Text.Encoding.ASCII.GetString(readBuf, 5, 2), NumberStyles.HexNumber, null, out chkLrc)
-                            && readBuf[0] == 0x3A
+                            && readBuf[0] == STX
                             && readBuf[1] == packet[1]
                             && readBuf[2] == packet[2]
                             && readBuf[3] == packet[3]
@@ -361,62 +361,6 @@ namespace UsbConnect_DD
             return false;
 
         }
-
-
-        //ラストパケットを除くデータ長をLRC計算
-        private static bool LRC(byte[] packet, int length)
-        {
-
-            // Two's-complement LRC over the ASCII-hex pairs after STX, summed modulo 256 and
-            // negated. Example: "01" and "03" sum to 0x04, giving 0xFC, written as "FC". length
-            // must be odd so the last pair ends at length - 1. The result goes to length and
-            // length + 1. Returns false on the first non-hex pair and writes nothing.
-            byte sum = 0;
-            for (var i = 1; i < length; i += 2)
-            {
-                byte data;
-                if (!Byte.TryParse(System.Text.Encoding.ASCII.GetString(packet, i, 2), NumberStyles.HexNumber, null, out data))
-                {
-                    return false;
-                }
-                sum += data;
-            }
-            sum = (byte)~(sum);
-            sum++;
-            var str = (sum & 0xFF).ToString("X2");
-            packet[length] = (byte)str[0];
-            packet[length + 1] = (byte)str[1];
-
-            return true;
-        }
-
-        /// <summary>
-        /// CRC-16 with initial value 0xFFFF and reflected polynomial 0xA001, as in Modbus RTU; the
-        /// result is stored low byte first at length and length + 1.
-        /// </summary>
-        private static void CRC(byte[] packet, int length)
-        {
-            int crc = 0xFFFF;
-            for (var i = 0; i < length; i++)
-            {
-                crc ^= packet[i];
-                int j;
-                for (var k = 0; k < 8; k++)
-                {
-                    j = crc & 0x1;
-                    crc = crc >> 1;
-                    if (j == 1)
-                    {
-                        crc ^= 0xA001;
-                    }
-                }
-
-            }
-            packet[length] = (byte)(crc & 0xFF);
-            packet[length + 1] = (byte)((crc & 0xFF00) >> 8);
-        }
-
-
     }
 
 }

@@ -1,7 +1,5 @@
 namespace UsbConnect_DD
 {
-    using System.Windows.Forms;
-
     interface IParacheck
     {
         /// <summary>
