@@ -65,7 +65,7 @@ namespace GalvoNor.PameForm
             this.numericUpDownval.Maximum = 4194304;
             // A value outside Minimum to Maximum would throw here, so the default must stay within
             // the range set above.
-            this.numericUpDownval.Value = Decimal.Parse("10000");
+            this.numericUpDownval.Value = 10000;
             
         }
 
