@@ -54,15 +54,15 @@ namespace GalvoNor.PameForm
             TableLayoutPanel layoutPanel = sender as TableLayoutPanel;
 
             Rectangle r = e.CellBounds;
-            using (Pen cell_border_Color = new Pen(Color.SlateGray, 1))
+            using (Pen cellBorderPen = new Pen(Color.SlateGray, 1))
             {
-                cell_border_Color.Alignment = PenAlignment.Center;
-                cell_border_Color.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+                cellBorderPen.Alignment = PenAlignment.Center;
+                cellBorderPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                 if (e.Row == layoutPanel.RowCount - 1)
                     r.Height -= 1;//這段是調整 row 的最後一列高及寬
                 if (e.Column == layoutPanel.ColumnCount - 1)
                     r.Width -= 1;
-                e.Graphics.DrawRectangle(cell_border_Color, r);//用e.Graphics.DrawRectangle()功能 去把layoutPanel 每一格畫出邊框
+                e.Graphics.DrawRectangle(cellBorderPen, r);//用e.Graphics.DrawRectangle()功能 去把layoutPanel 每一格畫出邊框
             }
         }
 
@@ -71,15 +71,15 @@ namespace GalvoNor.PameForm
             TableLayoutPanel layoutPanel = sender as TableLayoutPanel;
 
             Rectangle r = e.CellBounds;
-            using (Pen cell_border_Color = new Pen(Color.SlateGray, 1))
+            using (Pen cellBorderPen = new Pen(Color.SlateGray, 1))
             {
-                cell_border_Color.Alignment = PenAlignment.Center;
-                cell_border_Color.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+                cellBorderPen.Alignment = PenAlignment.Center;
+                cellBorderPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                 if (e.Row == layoutPanel.RowCount - 1)
                     r.Height -= 1;//這段是調整 row 的最後一列高及寬
                 if (e.Column == layoutPanel.ColumnCount - 1)
                     r.Width -= 1;
-                e.Graphics.DrawRectangle(cell_border_Color, r);//用e.Graphics.DrawRectangle()功能 去把layoutPanel 每一格畫出邊框
+                e.Graphics.DrawRectangle(cellBorderPen, r);//用e.Graphics.DrawRectangle()功能 去把layoutPanel 每一格畫出邊框
             }
         }
 
@@ -88,14 +88,14 @@ namespace GalvoNor.PameForm
             TableLayoutPanel layoutPanel = sender as TableLayoutPanel;
 
             Rectangle r = e.CellBounds;
-            using(Pen cell_border_Color = new Pen(Color.SlateGray, 1))             {
-                cell_border_Color.Alignment = PenAlignment.Center;
-                cell_border_Color.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+            using(Pen cellBorderPen = new Pen(Color.SlateGray, 1))             {
+                cellBorderPen.Alignment = PenAlignment.Center;
+                cellBorderPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                 if (e.Row == layoutPanel.RowCount - 1)
                     r.Height -= 1;//這段是調整 row 的最後一列高及寬
                 if (e.Column == layoutPanel.ColumnCount - 1)
                     r.Width -= 1;
-                e.Graphics.DrawRectangle(cell_border_Color, r);//用e.Graphics.DrawRectangle()功能 去把layoutPanel 每一格畫出邊框
+                e.Graphics.DrawRectangle(cellBorderPen, r);//用e.Graphics.DrawRectangle()功能 去把layoutPanel 每一格畫出邊框
             }
 
         }
