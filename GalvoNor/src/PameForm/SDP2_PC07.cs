@@ -79,49 +79,49 @@ namespace GalvoNor.PameForm
 
         private void tableLayoutPanel3th_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
         {
-            TableLayoutPanel tlpinf = sender as TableLayoutPanel;
+            TableLayoutPanel panel = sender as TableLayoutPanel;
 
-            Rectangle rectinf = e.CellBounds;
+            Rectangle bounds = e.CellBounds;
             using (Pen pen = new Pen(Color.SlateGray, 1.0f))
             {
                 pen.Alignment = PenAlignment.Center;
                 pen.DashStyle = DashStyle.Solid;
 
-                if (e.Row == tlpinf.RowCount - 1)
+                if (e.Row == panel.RowCount - 1)
                 {
-                    rectinf.Height -= 1;
+                    bounds.Height -= 1;
                 }
 
-                if (e.Column == tlpinf.ColumnCount - 1)
+                if (e.Column == panel.ColumnCount - 1)
                 {
-                    rectinf.Width -= 1;
+                    bounds.Width -= 1;
                 }
 
-                e.Graphics.DrawRectangle(pen, rectinf);
+                e.Graphics.DrawRectangle(pen, bounds);
             }
         }
 
         private void tableLayoutPanelBOX_CellPaint(object sender, TableLayoutCellPaintEventArgs e)
         {
-            TableLayoutPanel tlpinf = sender as TableLayoutPanel;
+            TableLayoutPanel panel = sender as TableLayoutPanel;
 
-            Rectangle rectinf = e.CellBounds;
+            Rectangle bounds = e.CellBounds;
             using (Pen pen = new Pen(Color.SlateGray, 1.0f))
             {
                 pen.Alignment = PenAlignment.Center;
                 pen.DashStyle = DashStyle.Solid;
 
-                if (e.Row == tlpinf.RowCount - 1)
+                if (e.Row == panel.RowCount - 1)
                 {
-                    rectinf.Height -= 1;
+                    bounds.Height -= 1;
                 }
 
-                if (e.Column == tlpinf.ColumnCount - 1)
+                if (e.Column == panel.ColumnCount - 1)
                 {
-                    rectinf.Width -= 1;
+                    bounds.Width -= 1;
                 }
 
-                e.Graphics.DrawRectangle(pen, rectinf);
+                e.Graphics.DrawRectangle(pen, bounds);
             }
         }
 
