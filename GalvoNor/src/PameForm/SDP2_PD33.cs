@@ -331,7 +331,7 @@ namespace GalvoNor.PameForm
         }
 
         /// <summary>
-        /// lLoad
+        /// Load
         /// </summary>
         private void SDP2_PD33_Load(object sender, EventArgs e)
         {
