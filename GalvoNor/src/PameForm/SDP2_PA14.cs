@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
-using System.Text;
 using System.Windows.Forms;
 
 namespace GalvoNor.PameForm

@@ -3,7 +3,6 @@ namespace GalvoNor.PameForm
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using GalvoNor;
     using System.Drawing;
     using System.Drawing.Drawing2D;
 
