@@ -11,7 +11,7 @@ namespace System.Windows.Forms
     public partial class StorableBox
     {
         /// <summary>
-        /// Helpers in StorableBox.10's style: Host reads or writes the shared BannerStyleInfo,
+        /// Helpers in StorableBox.ItemHelpers' style: Host reads or writes the shared BannerStyleInfo,
         /// Group and List write an ItemListView (or GroupMarker), and group readers read a
         /// StorableGroup.
         /// </summary>
