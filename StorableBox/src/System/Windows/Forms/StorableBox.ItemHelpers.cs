@@ -175,7 +175,7 @@ namespace System.Windows.Forms
 
         internal static void SetControlPadding(object control, Padding value) => ((Control)control).Padding = value;
 
-        internal static object GetEmptyValue()
+        internal static ResourceManager GetDefaultResources()
         {
             return global::ResourceStrings.LocalizedText.StringManager;
         }
@@ -195,9 +195,9 @@ namespace System.Windows.Forms
         /// </summary>
         internal static bool ContainsText(object text, object value) => ((string)text).Contains((string)value);
 
-        internal static object GetResourceKey()
+        internal static ResourceManager GetLocalizedResources()
         {
-            return global::Localization.ResourceStrings2.ResourceManager;
+            return global::Localization.LocalizedDescriptions.ResourceManager;
         }
 
         /// <summary>

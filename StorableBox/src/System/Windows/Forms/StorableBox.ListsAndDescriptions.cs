@@ -83,10 +83,10 @@ namespace System.Windows.Forms
 			}
 			// Descriptions start from the default resource set; the localized set replaces it only
 			// when the current UI culture name equals the text stored under key 270.
-			ResourceManager resourceManager = (ResourceManager)GetEmptyValue();
+			ResourceManager resourceManager = GetDefaultResources();
 			if (GetCultureName(GetUICulture()) == FeatureFlags.GetText(270))
 			{
-				resourceManager = (ResourceManager)GetResourceKey();
+				resourceManager = GetLocalizedResources();
 			}
 			foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(this))
 			{
