@@ -192,7 +192,7 @@ namespace System.Windows.Forms
 
         internal static void InvalidateControl(object control) => ((Control)control).Invalidate();
 
-        internal static object GetControlCollection(object control) => ((Control)control).Controls;
+        internal static Control.ControlCollection GetControlCollection(Control control) => control.Controls;
 
         internal static object GetListControls(object list) => ((ItemListView)list).GetNodeControls();
 

@@ -61,17 +61,17 @@ namespace System.Windows.Forms
 		public Size ItemSize
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return GetControlSize(this.GetItemHost()); }
+			get{ return GetHostItemSize(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{
 				// Only a changed size is pushed to the host and to each ItemListView. Other
 				// children are invalidated alongside them.
-				if(value != GetControlSize(this.GetItemHost()))
+				if(value != GetHostItemSize(this.GetItemHost()))
 				{
-					SetControlSize(this.GetItemHost(), value);
+					SetHostItemSize(this.GetItemHost(), value);
 					foreach(Control Control in this.Controls)
 					{
-						if(Control is ItemListView) SetButtonSize(Control as ItemListView, value);
+						if(Control is ItemListView) SetGroupItemSize(Control as ItemListView, value);
 						InvalidateControlSurface(Control);
 					}
 				}
@@ -87,17 +87,17 @@ namespace System.Windows.Forms
 		public int ItemBorderSize
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return GetBorderWidth(this.GetItemHost()); }
+			get{ return GetHostBorderSize(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{
 				// An int width is compared by value. The redraw after the block runs on every
 				// assignment.
-				if(value != GetBorderWidth(this.GetItemHost()))
+				if(value != GetHostBorderSize(this.GetItemHost()))
 				{
-					SetBorderWidth(this.GetItemHost(), value);
+					SetHostBorderSize(this.GetItemHost(), value);
 					foreach(Control Control in this.Controls)
 					{
-						if(Control is ItemListView) SetButtonBorderWidth(Control as ItemListView, value);
+						if(Control is ItemListView) SetGroupBorderSize(Control as ItemListView, value);
 						InvalidateControlSurface(Control);
 					}
 				}
@@ -111,17 +111,17 @@ namespace System.Windows.Forms
 		public Color ItemBorderColor
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return GetBorderColor(this.GetItemHost()); }
+			get{ return GetHostBorderColor(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{
 				// Color equality also compares the name, so a named colour and an identical ARGB
 				// value count as different and both propagate.
-				if(value != GetBorderColor(this.GetItemHost()))
+				if(value != GetHostBorderColor(this.GetItemHost()))
 				{
-					SetBorderColor(this.GetItemHost(), value);
+					SetHostBorderColor(this.GetItemHost(), value);
 					foreach(Control Control in this.Controls)
 					{
-						if(Control is ItemListView) SetButtonBorderColor(Control as ItemListView, value);
+						if(Control is ItemListView) SetGroupBorderColor(Control as ItemListView, value);
 						InvalidateControlSurface(Control);
 					}
 				}

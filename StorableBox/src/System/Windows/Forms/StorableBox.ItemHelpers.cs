@@ -14,15 +14,15 @@ namespace System.Windows.Forms
     public partial class StorableBox
     {
         /// <summary>
-        /// Every helper here takes object and casts it. An argument of another type throws
+        /// A helper here that takes object casts it. An argument of another type throws
         /// InvalidCastException. A null argument passes the cast but throws NullReferenceException
         /// when the instance method is called.
         /// </summary>
-        internal static Size GetControlSize(object style) => ((BannerStyleInfo)style).GetSize();
+        internal static Size GetHostItemSize(BannerStyleInfo style) => style.GetSize();
 
-        internal static void SetControlSize(object style, Size value) => ((BannerStyleInfo)style).SetSize(value);
+        internal static void SetHostItemSize(BannerStyleInfo style, Size value) => style.SetSize(value);
 
-        internal static void SetButtonSize(object button, Size value) => ((ItemListView)button).SetSize(value);
+        internal static void SetGroupItemSize(ItemListView list, Size value) => list.SetSize(value);
 
         internal static Size GetPreferredSize(object style) => ((BannerStyleInfo)style).GetPreferredSize();
 
@@ -30,17 +30,17 @@ namespace System.Windows.Forms
 
         internal static void SetButtonMaximumSize(object button, Size value) => ((ItemListView)button).SetMaximumSize(value);
 
-        internal static int GetBorderWidth(object style) => ((BannerStyleInfo)style).GetBorderWidth();
+        internal static int GetHostBorderSize(BannerStyleInfo style) => style.GetBorderWidth();
 
-        internal static void SetBorderWidth(object style, int value) => ((BannerStyleInfo)style).SetBorderWidth(value);
+        internal static void SetHostBorderSize(BannerStyleInfo style, int value) => style.SetBorderWidth(value);
 
-        internal static void SetButtonBorderWidth(object button, int value) => ((ItemListView)button).SetBorderWidth(value);
+        internal static void SetGroupBorderSize(ItemListView list, int value) => list.SetBorderWidth(value);
 
-        internal static Color GetForeColor(object style) => ((BannerStyleInfo)style).GetForeColor();
+        internal static Color GetHostForeColor(BannerStyleInfo style) => style.GetForeColor();
 
         internal static void SetForeColor(object style, Color value) => ((BannerStyleInfo)style).SetForeColor(value);
 
-        internal static void SetButtonForeColor(object button, Color value) => ((ItemListView)button).SetForeColor(value);
+        internal static void SetGroupForeColor(ItemListView list, Color value) => list.SetForeColor(value);
 
         internal static object GetDataSource(object style) => ((BannerStyleInfo)style).GetDataSource();
 
@@ -68,11 +68,11 @@ namespace System.Windows.Forms
 
         internal static void SetButtonBackColor(object button, Color value) => ((ItemListView)button).SetBackColor(value);
 
-        internal static Color GetBorderColor(object style) => ((BannerStyleInfo)style).GetBorderColor();
+        internal static Color GetHostBorderColor(BannerStyleInfo style) => style.GetBorderColor();
 
-        internal static void SetBorderColor(object style, Color value) => ((BannerStyleInfo)style).SetBorderColor(value);
+        internal static void SetHostBorderColor(BannerStyleInfo style, Color value) => style.SetBorderColor(value);
 
-        internal static void SetButtonBorderColor(object button, Color value) => ((ItemListView)button).SetBorderColor(value);
+        internal static void SetGroupBorderColor(ItemListView list, Color value) => list.SetBorderColor(value);
 
         internal static Color GetHighlightColor(object style) => ((BannerStyleInfo)style).GetHighlightColor();
 
@@ -96,20 +96,20 @@ namespace System.Windows.Forms
 
         internal static void SetButtonViewStyle(object button, ItemViewStyle value) => ((ItemListView)button).SetViewStyle(value);
 
-        internal static Padding GetMargin(object style) => ((BannerStyleInfo)style).GetMargin();
+        internal static Padding GetHostItemMargin(BannerStyleInfo style) => style.GetMargin();
 
         /// <summary>
         /// Padding's != compares all four sides, so Padding(1) against Padding(1, 1, 1, 2) counts
         /// as changed, while Padding(1) against Padding(1, 1, 1, 1) does not.
         /// </summary>
-        internal static bool IsPaddingChanged(Padding left, Padding right)
+        internal static bool PaddingsDiffer(Padding left, Padding right)
         {
             return left != right;
         }
 
-        internal static void SetMargin(object style, Padding value) => ((BannerStyleInfo)style).SetMargin(value);
+        internal static void SetHostItemMargin(BannerStyleInfo style, Padding value) => style.SetMargin(value);
 
-        internal static void SetButtonMargin(object button, Padding value) => ((ItemListView)button).SetMargin(value);
+        internal static void SetListItemMargin(ItemListView list, Padding value) => list.SetMargin(value);
 
         internal static Size GetMinimumSize(object style) => ((BannerStyleInfo)style).GetMinimumSize();
 
@@ -117,35 +117,25 @@ namespace System.Windows.Forms
 
         internal static void SetButtonMinimumSize(object button, Size value) => ((ItemListView)button).SetMinimumSize(value);
 
-        internal static ContentAlignment GetContentAlignment(object style) => ((BannerStyleInfo)style).GetContentAlignment();
+        internal static ContentAlignment GetHostItemImageAlign(BannerStyleInfo style) => style.GetContentAlignment();
 
-        internal static void SetContentAlignment(object style, ContentAlignment value) => ((BannerStyleInfo)style).SetContentAlignment(value);
+        internal static void SetHostItemImageAlign(BannerStyleInfo style, ContentAlignment value) => style.SetContentAlignment(value);
 
         internal static object GetButtonAlignment(object button) => ((ItemListView)button).GetAlignment();
 
-        /// <summary>
-        /// This casts to ButtonBase rather than ItemListView, so the object must derive from
-        /// ButtonBase.
-        /// </summary>
-        internal static void SetImageAlign(object button, ContentAlignment value) => ((ButtonBase)button).ImageAlign = value;
+        internal static void SetNodeImageAlign(Nodes.ItemNode node, ContentAlignment value) => node.ImageAlign = value;
 
-        internal static ContentAlignment GetTextAlignment(object style) => ((BannerStyleInfo)style).GetTextAlign();
+        internal static ContentAlignment GetHostTextAlign(BannerStyleInfo style) => style.GetTextAlign();
 
-        internal static void SetTextAlign(object style, ContentAlignment value) => ((BannerStyleInfo)style).SetTextAlign(value);
+        internal static void SetHostTextAlign(BannerStyleInfo style, ContentAlignment value) => style.SetTextAlign(value);
 
-        /// <summary>
-        /// Like SetImageAlign, this needs a ButtonBase, not just an ItemListView.
-        /// </summary>
-        internal static void SetButtonTextAlign(object button, ContentAlignment value) => ((ButtonBase)button).TextAlign = value;
+        internal static void SetNodeTextAlign(Nodes.ItemNode node, ContentAlignment value) => node.TextAlign = value;
 
-        internal static TextImageRelation GetTextImageRelation(object style) => ((BannerStyleInfo)style).GetTextImageRelation();
+        internal static TextImageRelation GetHostTextImageRelation(BannerStyleInfo style) => style.GetTextImageRelation();
 
-        internal static void SetTextImageRelation(object style, TextImageRelation value) => ((BannerStyleInfo)style).SetTextImageRelation(value);
+        internal static void SetHostTextImageRelation(BannerStyleInfo style, TextImageRelation value) => style.SetTextImageRelation(value);
 
-        /// <summary>
-        /// This also needs a ButtonBase.
-        /// </summary>
-        internal static void SetButtonTextImageRelation(object button, TextImageRelation value) => ((ButtonBase)button).TextImageRelation = value;
+        internal static void SetNodeTextImageRelation(Nodes.ItemNode node, TextImageRelation value) => node.TextImageRelation = value;
 
         internal static bool GetAutoSize(object style) => ((BannerStyleInfo)style).GetAutoSize();
 
@@ -159,7 +149,7 @@ namespace System.Windows.Forms
         /// Clear only detaches the controls and does not dispose them. Any removed control that is
         /// no longer needed has to go through DisposeComponent.
         /// </summary>
-        internal static void ClearControls(object controls) => ((Control.ControlCollection)controls).Clear();
+        internal static void ClearControlCollection(Control.ControlCollection controls) => controls.Clear();
 
         internal static void DisposeComponent(object component) => ((Component)component).Dispose();
 
@@ -271,20 +261,20 @@ namespace System.Windows.Forms
         /// </summary>
         internal static object GetCollectionEnumerator(object collection) => ((CollectionBase)collection).GetEnumerator();
 
-        internal static object GetGroupItems(object group) => ((StorableGroup)group).Items;
+        internal static StorableItemCollection GetGroupItems(StorableGroup group) => group.Items;
 
-        internal static bool ContainsItem(object items, object item) => ((StorableItemCollection)items).Contains((StorableItem)item);
+        internal static bool ContainsItem(StorableItemCollection items, StorableItem item) => items.Contains(item);
 
         /// <summary>
-        /// Tag can hold any object or null, so callers must check its type before casting.
+        /// A list's Tag is its group, but Tag can hold any object or null.
         /// </summary>
-        internal static object GetTag(object control) => ((Control)control).Tag;
+        internal static object GetHostGroup(Control control) => control.Tag;
 
         internal static void SetButtonChecked(object button, bool value) => ((ItemListView)button).SetChecked(value);
 
         internal static bool IsButtonChecked(object button) => ((ItemListView)button).IsChecked();
 
-        internal static void AddGroupItem(object style, object button) => ((BannerStyleInfo)style).AddItem((ItemListView)button);
+        internal static void RegisterHost(BannerStyleInfo style, ItemListView list) => style.AddItem(list);
 
         internal static StorableDirection GetDirection(object style) => ((BannerStyleInfo)style).GetDirection();
 
@@ -292,15 +282,15 @@ namespace System.Windows.Forms
 
         internal static void SetButtonFontFace(object button, object font) => ((ItemListView)button).SetFontFace((Font)font);
 
-        internal static bool IsGroupExpanded(object group) => ((StorableGroup)group).Expanded;
+        internal static bool IsGroupExpanded(StorableGroup group) => group.Expanded;
 
-        internal static object GetGroupImage(object group) => ((StorableGroup)group).Image;
+        internal static Image GetGroupImage(StorableGroup group) => group.Image;
 
-        internal static void SetButtonImage(object button, object image) => ((ItemListView)button).SetImage((Image)image);
+        internal static void SetListImage(ItemListView list, Image image) => list.SetImage(image);
 
-        internal static object GetGroupText(object group) => ((StorableGroup)group).Text;
+        internal static string GetGroupText(StorableGroup group) => group.Text;
 
-        internal static void SetButtonText(object button, object text) => ((ItemListView)button).SetText((string)text);
+        internal static void SetListText(ItemListView list, string text) => list.SetText(text);
 
         internal static bool IsGroupEnabled(object group) => ((StorableGroup)group).Enabled;
 

@@ -20,7 +20,7 @@ namespace System.Windows.Forms
             {
                 // The item settings are stored on the shared item host, not on this control, so
                 // every getter reads whatever the host currently holds.
-                return GetMargin(GetItemHost());
+                return GetHostItemMargin(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -28,12 +28,12 @@ namespace System.Windows.Forms
             {
                 // Paddings are compared with a helper rather than ==, and only a differing value
                 // is stored and pushed down to the lists.
-                bool unchanged = !IsPaddingChanged(value, GetMargin(GetItemHost()));
+                bool unchanged = !PaddingsDiffer(value, GetHostItemMargin(GetItemHost()));
                 if (!unchanged)
                 {
                     // The host value is written before the lists are updated, so a list that reads
                     // the host while repainting already sees the new margin.
-                    SetMargin(GetItemHost(), value);
+                    SetHostItemMargin(GetItemHost(), value);
                     // The enumerator is taken and released by hand so that it is disposed in the
                     // finally block even if a list update throws.
                     System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
@@ -46,7 +46,7 @@ namespace System.Windows.Forms
                             // invalidated so that it redraws.
                             if (control is ItemListView)
                             {
-                                SetButtonMargin(control as ItemListView, value);
+                                SetListItemMargin(control as ItemListView, value);
                             }
 
                             InvalidateControlSurface(control);
@@ -127,18 +127,18 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetContentAlignment(GetItemHost());
+                return GetHostItemImageAlign(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                if (value == GetContentAlignment(GetItemHost()))
+                if (value == GetHostItemImageAlign(GetItemHost()))
                 {
                     return;
                 }
 
-                SetContentAlignment(GetItemHost(), value);
+                SetHostItemImageAlign(GetItemHost(), value);
                 System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
@@ -165,7 +165,7 @@ namespace System.Windows.Forms
                                 // the list is invalidated.
                                 if (child is Nodes.ItemNode)
                                 {
-                                    SetImageAlign(child as Nodes.ItemNode, value);
+                                    SetNodeImageAlign(child as Nodes.ItemNode, value);
                                 }
 
                                 InvalidateControlSurface(child);
@@ -198,7 +198,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetTextAlignment(GetItemHost());
+                return GetHostTextAlign(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -206,12 +206,12 @@ namespace System.Windows.Forms
             {
                 // Same pattern as the image alignment: the value is stored on the host, then
                 // copied into every node of every list.
-                if (value == GetTextAlignment(GetItemHost()))
+                if (value == GetHostTextAlign(GetItemHost()))
                 {
                     return;
                 }
 
-                SetTextAlign(GetItemHost(), value);
+                SetHostTextAlign(GetItemHost(), value);
                 System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
@@ -228,7 +228,7 @@ namespace System.Windows.Forms
                                     Control child = (Control)GetCurrentItem(childEnumerator);
                                     if (child is Nodes.ItemNode)
                                     {
-                                        SetButtonTextAlign(child as Nodes.ItemNode, value);
+                                        SetNodeTextAlign(child as Nodes.ItemNode, value);
                                     }
 
                                     InvalidateControlSurface(child);
@@ -262,7 +262,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetTextImageRelation(GetItemHost());
+                return GetHostTextImageRelation(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -270,12 +270,12 @@ namespace System.Windows.Forms
             {
                 // The relation is applied to nodes one list at a time; a list added after this
                 // setter runs picks the value up only from the host.
-                if (value == GetTextImageRelation(GetItemHost()))
+                if (value == GetHostTextImageRelation(GetItemHost()))
                 {
                     return;
                 }
 
-                SetTextImageRelation(GetItemHost(), value);
+                SetHostTextImageRelation(GetItemHost(), value);
                 System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
@@ -292,7 +292,7 @@ namespace System.Windows.Forms
                                     Control child = (Control)GetCurrentItem(childEnumerator);
                                     if (child is Nodes.ItemNode)
                                     {
-                                        SetButtonTextImageRelation(child as Nodes.ItemNode, value);
+                                        SetNodeTextImageRelation(child as Nodes.ItemNode, value);
                                     }
 
                                     InvalidateControlSurface(child);
@@ -364,7 +364,7 @@ namespace System.Windows.Forms
                 SetHostClasslessMode(GetItemHost(), value);
                 // Switching between grouped and ungrouped layout empties the control collection,
                 // because the child controls built for one layout are not reused by the other.
-                ClearControls(GetControlCollection(this));
+                ClearControlCollection(GetControlCollection(this));
                 // The helper kept for ungrouped layout is released only when leaving that mode;
                 // turning the mode on leaves any existing helper in place.
                 if (!value && classlessHelper != null)

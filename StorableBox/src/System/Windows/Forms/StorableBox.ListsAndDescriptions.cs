@@ -156,7 +156,7 @@ namespace System.Windows.Forms
 			{
 				// Groups are compared by reference, so an equal but different group object finds
 				// no host.
-				if (control is ItemListView && GetTag(control) == (object)group)
+				if (control is ItemListView && GetHostGroup(control) == group)
 				{
 					return control as ItemListView;
 				}
@@ -175,9 +175,9 @@ namespace System.Windows.Forms
 				SetHostExpanded(marker, true);
 				if (NeedsRegistration(marker))
 				{
-					AddGroupItem(GetItemHost(), marker);
+					RegisterHost(GetItemHost(), marker);
 				}
-				SetButtonForeColor(marker, GetForeColor(GetItemHost()));
+				SetGroupForeColor(marker, GetHostForeColor(GetItemHost()));
 				SetGroupIndex(marker, GetHostCount(GetItemHost()));
 				SetGroupValue(marker, GetHostValue(GetItemHost()));
 				SetGroupColor(marker, GetHostColor(GetItemHost()));
@@ -210,9 +210,9 @@ namespace System.Windows.Forms
 				SetHostExpanded(host, IsGroupExpanded(group));
 				if (NeedsRegistration(host))
 				{
-					AddGroupItem(GetItemHost(), host);
+					RegisterHost(GetItemHost(), host);
 				}
-				SetButtonForeColor(host, GetForeColor(GetItemHost()));
+				SetGroupForeColor(host, GetHostForeColor(GetItemHost()));
 				SetGroupIndex(host, GetHostCount(GetItemHost()));
 				SetGroupValue(host, GetHostValue(GetItemHost()));
 				SetGroupColor(host, GetHostColor(GetItemHost()));

@@ -29,7 +29,7 @@ namespace System.Windows.Forms
 			// Attaching comes before the appearance copies, so every value below lands on a marker
 			// that already belongs to the item host.
 			if(IsDetached(e))
-				AddGroupItem(GetItemHost(), e);
+				RegisterHost(GetItemHost(), e);
 			// The index is the host's count taken at this moment, so a marker updated later gets
 			// the count as it is then.
 			SetGroupIndex(e, GetHostCount(GetItemHost()));
@@ -60,7 +60,7 @@ namespace System.Windows.Forms
 			// on the next update.
 			SetGroupExpanded(e, IsGroupExpanded(o));
 			if(IsDetached(e))
-				AddGroupItem(GetItemHost(), e);
+				RegisterHost(GetItemHost(), e);
 			SetGroupIndex(e, GetHostCount(GetItemHost()));
 			SetGroupValue(e, GetHostValue(GetItemHost()));
 			SetGroupColor(e, GetHostColor(GetItemHost()));
@@ -74,9 +74,9 @@ namespace System.Windows.Forms
 			SetGroupSize(e, GetHostSize(GetItemHost()));
 			// The host's appearance is applied first and the group's text, items, image list and
 			// tag after, so the group's own content is set last.
-			SetButtonText(e, GetGroupText(o));
+			SetListText(e, GetGroupText(o));
 			SetListItems(e, GetGroupItems(o));
-			SetButtonImage(e, GetGroupImage(o));
+			SetListImage(e, GetGroupImage(o));
 			SetListTag(e, GetGroupTag(o));
 			// The repaint is requested only after both the host and the group values are applied.
 			InvalidateControlSurface(e);
