@@ -11,204 +11,204 @@ namespace System.Windows.Forms
     public partial class StorableBox
     {
         /// <summary>
-        /// Helpers in StorableBox.ItemHelpers' style: Host reads or writes the shared BannerStyleInfo,
+        /// Helpers for the banner and the lists: Host reads or writes the shared BannerStyleInfo,
         /// Group and List write an ItemListView (or GroupMarker), and group readers read a
         /// StorableGroup.
         /// </summary>
-        internal static Color GetHostColor(object style) => ((BannerStyleInfo)style).BannerBackColor;
+        internal static Color GetHostColor(BannerStyleInfo style) => style.BannerBackColor;
 
-        internal static void SetHostColor(object style, Color value) => ((BannerStyleInfo)style).BannerBackColor = value;
+        internal static void SetHostColor(BannerStyleInfo style, Color value) => style.BannerBackColor = value;
 
-        internal static void SetGroupColor(object list, Color value) => ((ItemListView)list).SetBackColor(value);
+        internal static void SetGroupColor(ItemListView list, Color value) => list.SetBackColor(value);
 
-        internal static Color GetHostTint(object style) => ((BannerStyleInfo)style).BannerForeColor;
+        internal static Color GetHostTint(BannerStyleInfo style) => style.BannerForeColor;
 
-        internal static void SetHostTint(object style, Color value) => ((BannerStyleInfo)style).BannerForeColor = value;
+        internal static void SetHostTint(BannerStyleInfo style, Color value) => style.BannerForeColor = value;
 
-        internal static void SetGroupTint(object list, Color value) => ((ItemListView)list).BannerForeColor = value;
+        internal static void SetGroupTint(ItemListView list, Color value) => list.BannerForeColor = value;
 
-        internal static object GetHostTag(object style) => ((BannerStyleInfo)style).BannerImage;
+        internal static Image GetHostTag(BannerStyleInfo style) => style.BannerImage;
 
-        internal static void SetHostImage(object style, object image) => ((BannerStyleInfo)style).BannerImage = (Image)image;
+        internal static void SetHostImage(BannerStyleInfo style, Image image) => style.BannerImage = image;
 
-        internal static void SetGroupImage(object list, object image) => ((ItemListView)list).BannerImage = (Image)image;
+        internal static void SetGroupImage(ItemListView list, Image image) => list.BannerImage = image;
 
-        internal static ImageLayout GetHostImageLayout(object style) => ((BannerStyleInfo)style).BannerImageLayout;
+        internal static ImageLayout GetHostImageLayout(BannerStyleInfo style) => style.BannerImageLayout;
 
-        internal static void SetHostImageLayout(object style, ImageLayout value) => ((BannerStyleInfo)style).BannerImageLayout = value;
+        internal static void SetHostImageLayout(BannerStyleInfo style, ImageLayout value) => style.BannerImageLayout = value;
 
-        internal static void SetGroupImageLayout(object list, ImageLayout value) => ((ItemListView)list).BannerImageLayout = value;
+        internal static void SetGroupImageLayout(ItemListView list, ImageLayout value) => list.BannerImageLayout = value;
 
-        internal static Size GetHostSize(object style) => ((BannerStyleInfo)style).BannerIconSize;
+        internal static Size GetHostSize(BannerStyleInfo style) => style.BannerIconSize;
 
-        internal static void SetHostSize(object style, Size value) => ((BannerStyleInfo)style).BannerIconSize = value;
+        internal static void SetHostSize(BannerStyleInfo style, Size value) => style.BannerIconSize = value;
 
-        internal static void SetGroupSize(object list, Size value) => ((ItemListView)list).BannerIconSize = value;
+        internal static void SetGroupSize(ItemListView list, Size value) => list.BannerIconSize = value;
 
-        internal static GradientModes GetHostGradientMode(object style) => ((BannerStyleInfo)style).BannerGradientMode;
+        internal static GradientModes GetHostGradientMode(BannerStyleInfo style) => style.BannerGradientMode;
 
-        internal static void SetHostGradientMode(object style, GradientModes value) => ((BannerStyleInfo)style).BannerGradientMode = value;
+        internal static void SetHostGradientMode(BannerStyleInfo style, GradientModes value) => style.BannerGradientMode = value;
 
-        internal static void SetGroupGradientMode(object list, GradientModes value) => ((ItemListView)list).GradientMode = value;
+        internal static void SetGroupGradientMode(ItemListView list, GradientModes value) => list.GradientMode = value;
 
-        internal static object GetHostState(object style) => ((BannerStyleInfo)style).CollapseIndicatorImage;
+        internal static Image GetHostState(BannerStyleInfo style) => style.CollapseIndicatorImage;
 
-        internal static void SetHostBackground(object style, object image) => ((BannerStyleInfo)style).CollapseIndicatorImage = (Image)image;
+        internal static void SetHostBackground(BannerStyleInfo style, Image image) => style.CollapseIndicatorImage = image;
 
-        internal static void SetGroupBackground(object list, object image) => ((ItemListView)list).CollapseIndicatorImage = (Image)image;
+        internal static void SetGroupBackground(ItemListView list, Image image) => list.CollapseIndicatorImage = image;
 
-        internal static object GetHostLabel(object style) => ((BannerStyleInfo)style).ExpandIndicatorImage;
+        internal static Image GetHostLabel(BannerStyleInfo style) => style.ExpandIndicatorImage;
 
-        internal static void SetHostOverlay(object style, object image) => ((BannerStyleInfo)style).ExpandIndicatorImage = (Image)image;
+        internal static void SetHostOverlay(BannerStyleInfo style, Image image) => style.ExpandIndicatorImage = image;
 
-        internal static void SetGroupOverlay(object list, object image) => ((ItemListView)list).ExpandIndicatorImage = (Image)image;
+        internal static void SetGroupOverlay(ItemListView list, Image image) => list.ExpandIndicatorImage = image;
 
-        internal static Size GetHostIndicatorSize(object style) => ((BannerStyleInfo)style).IndicatorImageSize;
+        internal static Size GetHostIndicatorSize(BannerStyleInfo style) => style.IndicatorImageSize;
 
-        internal static void SetHostIndicatorSize(object style, Size value) => ((BannerStyleInfo)style).IndicatorImageSize = value;
+        internal static void SetHostIndicatorSize(BannerStyleInfo style, Size value) => style.IndicatorImageSize = value;
 
-        internal static void SetGroupIndicatorSize(object list, Size value) => ((ItemListView)list).SetMaximumSize(value);
+        internal static void SetGroupIndicatorSize(ItemListView list, Size value) => list.SetMaximumSize(value);
 
-        internal int GetHostCount(object style) => ((BannerStyleInfo)style).BannerSize;
+        internal int GetHostCount(BannerStyleInfo style) => style.BannerSize;
 
-        internal void SetHostIndex(object style, int value) => ((BannerStyleInfo)style).BannerSize = value;
+        internal void SetHostIndex(BannerStyleInfo style, int value) => style.BannerSize = value;
 
-        internal void SetGroupIndex(object list, int value) => ((ItemListView)list).BannerHeight = value;
+        internal void SetGroupIndex(ItemListView list, int value) => list.BannerHeight = value;
 
         /// <summary>
         /// Value, Font and Style all name the banner font.
         /// </summary>
-        internal object GetHostValue(object style) => ((BannerStyleInfo)style).BannerFont;
+        internal Font GetHostValue(BannerStyleInfo style) => style.BannerFont;
 
-        internal static object GetHostFont(object style) => ((BannerStyleInfo)style).BannerFont;
+        internal static Font GetHostFont(BannerStyleInfo style) => style.BannerFont;
 
-        internal static object GetHostStyle(object style) => ((BannerStyleInfo)style).BannerFont;
+        internal static Font GetHostStyle(BannerStyleInfo style) => style.BannerFont;
 
-        internal void SetHostFont(object style, object font) => ((BannerStyleInfo)style).BannerFont = (Font)font;
+        internal void SetHostFont(BannerStyleInfo style, Font font) => style.BannerFont = font;
 
-        internal static void SetGroupValue(object list, object font) => ((ItemListView)list).SetFont((Font)font);
+        internal static void SetGroupValue(ItemListView list, Font font) => list.SetFont(font);
 
-        internal static void SetGroupFont(object list, object font) => ((ItemListView)list).SetFont((Font)font);
+        internal static void SetGroupFont(ItemListView list, Font font) => list.SetFont(font);
 
-        internal static void SetGroupStyle(object list, object font) => ((ItemListView)list).SetFont((Font)font);
+        internal static void SetGroupStyle(ItemListView list, Font font) => list.SetFont(font);
 
         private Font GetDefaultFont() => Control.DefaultFont;
 
-        internal static object GetHostMouseDownFont(object style) => ((BannerStyleInfo)style).ItemMouseDownFont;
+        internal static Font GetHostMouseDownFont(BannerStyleInfo style) => style.ItemMouseDownFont;
 
-        internal static void SetHostMouseDownFont(object style, object font) => ((BannerStyleInfo)style).ItemMouseDownFont = (Font)font;
+        internal static void SetHostMouseDownFont(BannerStyleInfo style, Font font) => style.ItemMouseDownFont = font;
 
-        internal static void SetGroupMouseDownFont(object list, object font) => ((ItemListView)list).SetFontCache((Font)font);
+        internal static void SetGroupMouseDownFont(ItemListView list, Font font) => list.SetFontCache(font);
 
-        internal static object GetHostMouseOverFont(object style) => ((BannerStyleInfo)style).ItemMouseOverFont;
+        internal static Font GetHostMouseOverFont(BannerStyleInfo style) => style.ItemMouseOverFont;
 
-        internal static void SetHostMouseOverFont(object style, object font) => ((BannerStyleInfo)style).ItemMouseOverFont = (Font)font;
+        internal static void SetHostMouseOverFont(BannerStyleInfo style, Font font) => style.ItemMouseOverFont = font;
 
-        internal static void SetGroupMouseOverFont(object list, object font) => ((ItemListView)list).SetFontFace((Font)font);
+        internal static void SetGroupMouseOverFont(ItemListView list, Font font) => list.SetFontFace(font);
 
-        internal static Size GetHostItemImageSize(object style) => ((BannerStyleInfo)style).ImageSize;
+        internal static Size GetHostItemImageSize(BannerStyleInfo style) => style.ImageSize;
 
-        internal static void SetHostItemImageSize(object style, Size value) => ((BannerStyleInfo)style).ImageSize = value;
+        internal static void SetHostItemImageSize(BannerStyleInfo style, Size value) => style.ImageSize = value;
 
         /// <summary>
         /// The tiles take the image size from the shared style.
         /// </summary>
-        internal static void SetListItemImageSize(object list, Size value) => ((ItemListView)list).RefreshNodes();
+        internal static void SetListItemImageSize(ItemListView list, Size value) => list.RefreshNodes();
 
         internal static bool SizesDiffer(Size left, Size right)
         {
             return left != right;
         }
 
-        internal static bool GetHostExclusiveMode(object style) => ((BannerStyleInfo)style).IsExclusive;
+        internal static bool GetHostExclusiveMode(BannerStyleInfo style) => style.IsExclusive;
 
-        internal static void SetHostExclusiveMode(object style, bool value) => ((BannerStyleInfo)style).IsExclusive = value;
+        internal static void SetHostExclusiveMode(BannerStyleInfo style, bool value) => style.IsExclusive = value;
 
-        internal static bool GetHostClasslessMode(object style) => ((BannerStyleInfo)style).IsClassless;
+        internal static bool GetHostClasslessMode(BannerStyleInfo style) => style.IsClassless;
 
-        internal static void SetHostClasslessMode(object style, bool value) => ((BannerStyleInfo)style).IsClassless = value;
+        internal static void SetHostClasslessMode(BannerStyleInfo style, bool value) => style.IsClassless = value;
 
-        internal static int GetHostScrollSpeed(object style) => ((BannerStyleInfo)style).ScrollSpeed;
+        internal static int GetHostScrollSpeed(BannerStyleInfo style) => style.ScrollSpeed;
 
-        internal static void SetHostScrollSpeed(object style, int value) => ((BannerStyleInfo)style).ScrollSpeed = value;
+        internal static void SetHostScrollSpeed(BannerStyleInfo style, int value) => style.ScrollSpeed = value;
 
-        internal static void SetHostExpanded(object list, bool value) => ((ItemListView)list).Expanded = value;
+        internal static void SetHostExpanded(ItemListView list, bool value) => list.Expanded = value;
 
-        internal static void SetGroupExpanded(object list, bool value) => ((ItemListView)list).Expanded = value;
+        internal static void SetGroupExpanded(ItemListView list, bool value) => list.Expanded = value;
 
-        internal static bool NeedsRegistration(object list) => !((ItemListView)list).GetAppearance().IsRegistered((ItemListView)list);
+        internal static bool NeedsRegistration(ItemListView list) => !list.GetAppearance().IsRegistered(list);
 
-        internal static bool IsDetached(object list) => !((ItemListView)list).GetAppearance().IsRegistered((ItemListView)list);
+        internal static bool IsDetached(ItemListView list) => !list.GetAppearance().IsRegistered(list);
 
         /// <summary>
         /// The marker leaves the shared style's lists and is disposed.
         /// </summary>
-        internal static void ReleaseMarker(object marker)
+        internal static void ReleaseMarker(Rendering.GroupMarker marker)
         {
-            ((ItemListView)marker).GetAppearance().RemoveItem((ItemListView)marker);
-            ((Component)marker).Dispose();
+            marker.GetAppearance().RemoveItem(marker);
+            marker.Dispose();
         }
 
         /// <summary>
         /// The newest list goes to the front of the z-order, so it docks below the earlier ones.
         /// </summary>
-        internal static void ActivateHost(object list) => ((Control)list).BringToFront();
+        internal static void ActivateHost(Control list) => list.BringToFront();
 
-        internal static void AddItemsChangedHandler(object list, EventHandler handler) => ((ItemListView)list).ItemsChanged += handler;
+        internal static void AddItemsChangedHandler(ItemListView list, EventHandler handler) => list.ItemsChanged += handler;
 
-        internal static void SetHostName(object list, object name) => ((Control)list).Name = (string)name;
+        internal static void SetHostName(Control list, string name) => list.Name = name;
 
-        internal static void SetHostTitle(object list, object text) => ((ItemListView)list).SetText((string)text);
+        internal static void SetHostTitle(ItemListView list, string text) => list.SetText(text);
 
-        internal static void SetHostData(object list, object items) => ((ItemListView)list).Items = (StorableItemCollection)items;
+        internal static void SetHostData(ItemListView list, StorableItemCollection items) => list.Items = items;
 
-        internal static void SetHostCaption(object list, object image) => ((ItemListView)list).SetImage((Image)image);
+        internal static void SetHostCaption(ItemListView list, Image image) => list.SetImage(image);
 
         /// <summary>
         /// A list's Tag is its group; the handlers and FindHostForGroup read it back.
         /// </summary>
-        internal static void SetHostGroup(object list, object group) => ((Control)list).Tag = group;
+        internal static void SetHostGroup(Control list, StorableGroup group) => list.Tag = group;
 
-        internal static void SetListItems(object list, object items) => ((ItemListView)list).Items = (StorableItemCollection)items;
+        internal static void SetListItems(ItemListView list, StorableItemCollection items) => list.Items = items;
 
-        internal static void SetListTag(object list, object tag) => ((Control)list).Tag = tag;
+        internal static void SetListTag(Control list, object tag) => list.Tag = tag;
 
-        internal static object GetGroupName(object group) => ((StorableGroup)group).Text;
+        internal static string GetGroupName(StorableGroup group) => group.Text;
 
-        internal static object GetGroupTitle(object group) => ((StorableGroup)group).Text;
+        internal static string GetGroupTitle(StorableGroup group) => group.Text;
 
-        internal static object GetGroupData(object group) => ((StorableGroup)group).Items;
+        internal static StorableItemCollection GetGroupData(StorableGroup group) => group.Items;
 
-        internal static object GetGroupCaption(object group) => ((StorableGroup)group).Image;
+        internal static Image GetGroupCaption(StorableGroup group) => group.Image;
 
         /// <summary>
         /// The tag a list carries is its group itself.
         /// </summary>
-        internal static object GetGroupTag(object group) => group;
+        internal static object GetGroupTag(StorableGroup group) => group;
 
         internal static object GetUICulture() => System.Globalization.CultureInfo.CurrentUICulture;
 
-        internal static void InvalidateControlSurface(object control) => ((Control)control).Invalidate(true);
+        internal static void InvalidateControlSurface(Control control) => control.Invalidate(true);
 
-        internal static void InvalidateControl(object control) => ((Control)control).Invalidate();
+        internal static void InvalidateControl(Control control) => control.Invalidate();
 
         internal static Control.ControlCollection GetControlCollection(Control control) => control.Controls;
 
-        internal static object GetListControls(object list) => ((ItemListView)list).GetNodeControls();
+        internal static Control.ControlCollection GetListControls(ItemListView list) => list.GetNodeControls();
 
-        internal static object GetArrangedEnumerator(object collection) => ((ArrangedElementCollection)collection).GetEnumerator();
+        internal static IEnumerator GetArrangedEnumerator(ArrangedElementCollection collection) => collection.GetEnumerator();
 
-        internal static bool MoveNextItem(object enumerator) => ((IEnumerator)enumerator).MoveNext();
+        internal static bool MoveNextItem(IEnumerator enumerator) => enumerator.MoveNext();
 
-        internal static object GetCurrentItem(object enumerator) => ((IEnumerator)enumerator).Current;
+        internal static object GetCurrentItem(IEnumerator enumerator) => enumerator.Current;
 
-        internal static void DisposeObject(object disposable) => ((IDisposable)disposable).Dispose();
+        internal static void DisposeObject(IDisposable disposable) => disposable.Dispose();
 
         /// <summary>
         /// A click on an item list gives that group and item index within the box's groups.
         /// </summary>
-        internal static int ResolveGroup(object style, object group) => ((BannerStyleInfo)style).Owner.Items.IndexOf((StorableGroup)group);
+        internal static int ResolveGroup(BannerStyleInfo style, StorableGroup group) => style.Owner.Items.IndexOf(group);
 
-        internal static int ResolveItem(object style, object group, object item) => group == null ? -1 : ((StorableGroup)group).Items.IndexOf((StorableItem)item);
+        internal static int ResolveItem(BannerStyleInfo style, StorableGroup group, StorableItem item) => group == null ? -1 : group.Items.IndexOf(item);
     }
 }
