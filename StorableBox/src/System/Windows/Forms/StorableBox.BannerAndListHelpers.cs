@@ -27,7 +27,7 @@ namespace System.Windows.Forms
 
         internal static void SetGroupTint(ItemListView list, Color value) => list.BannerForeColor = value;
 
-        internal static Image GetHostTag(BannerStyleInfo style) => style.BannerImage;
+        internal static Image GetHostImage(BannerStyleInfo style) => style.BannerImage;
 
         internal static void SetHostImage(BannerStyleInfo style, Image image) => style.BannerImage = image;
 
@@ -51,17 +51,17 @@ namespace System.Windows.Forms
 
         internal static void SetGroupGradientMode(ItemListView list, GradientModes value) => list.GradientMode = value;
 
-        internal static Image GetHostState(BannerStyleInfo style) => style.CollapseIndicatorImage;
+        internal static Image GetHostCollapseImage(BannerStyleInfo style) => style.CollapseIndicatorImage;
 
-        internal static void SetHostBackground(BannerStyleInfo style, Image image) => style.CollapseIndicatorImage = image;
+        internal static void SetHostCollapseImage(BannerStyleInfo style, Image image) => style.CollapseIndicatorImage = image;
 
-        internal static void SetGroupBackground(ItemListView list, Image image) => list.CollapseIndicatorImage = image;
+        internal static void SetGroupCollapseImage(ItemListView list, Image image) => list.CollapseIndicatorImage = image;
 
-        internal static Image GetHostLabel(BannerStyleInfo style) => style.ExpandIndicatorImage;
+        internal static Image GetHostExpandImage(BannerStyleInfo style) => style.ExpandIndicatorImage;
 
-        internal static void SetHostOverlay(BannerStyleInfo style, Image image) => style.ExpandIndicatorImage = image;
+        internal static void SetHostExpandImage(BannerStyleInfo style, Image image) => style.ExpandIndicatorImage = image;
 
-        internal static void SetGroupOverlay(ItemListView list, Image image) => list.ExpandIndicatorImage = image;
+        internal static void SetGroupExpandImage(ItemListView list, Image image) => list.ExpandIndicatorImage = image;
 
         internal static Size GetHostIndicatorSize(BannerStyleInfo style) => style.IndicatorImageSize;
 
@@ -69,28 +69,21 @@ namespace System.Windows.Forms
 
         internal static void SetGroupIndicatorSize(ItemListView list, Size value) => list.SetMaximumSize(value);
 
-        internal int GetHostCount(BannerStyleInfo style) => style.BannerSize;
+        internal int GetHostBannerSize(BannerStyleInfo style) => style.BannerSize;
 
-        internal void SetHostIndex(BannerStyleInfo style, int value) => style.BannerSize = value;
+        internal void SetHostBannerSize(BannerStyleInfo style, int value) => style.BannerSize = value;
 
-        internal void SetGroupIndex(ItemListView list, int value) => list.BannerHeight = value;
+        internal void SetGroupBannerSize(ItemListView list, int value) => list.BannerHeight = value;
 
-        /// <summary>
-        /// Value, Font and Style all name the banner font.
-        /// </summary>
-        internal Font GetHostValue(BannerStyleInfo style) => style.BannerFont;
 
         internal static Font GetHostFont(BannerStyleInfo style) => style.BannerFont;
 
-        internal static Font GetHostStyle(BannerStyleInfo style) => style.BannerFont;
 
         internal void SetHostFont(BannerStyleInfo style, Font font) => style.BannerFont = font;
 
-        internal static void SetGroupValue(ItemListView list, Font font) => list.SetFont(font);
 
         internal static void SetGroupFont(ItemListView list, Font font) => list.SetFont(font);
 
-        internal static void SetGroupStyle(ItemListView list, Font font) => list.SetFont(font);
 
         private Font GetDefaultFont() => Control.DefaultFont;
 
@@ -132,7 +125,6 @@ namespace System.Windows.Forms
 
         internal static void SetHostScrollSpeed(BannerStyleInfo style, int value) => style.ScrollSpeed = value;
 
-        internal static void SetHostExpanded(ItemListView list, bool value) => list.Expanded = value;
 
         internal static void SetGroupExpanded(ItemListView list, bool value) => list.Expanded = value;
 
@@ -158,11 +150,8 @@ namespace System.Windows.Forms
 
         internal static void SetHostName(Control list, string name) => list.Name = name;
 
-        internal static void SetHostTitle(ItemListView list, string text) => list.SetText(text);
 
-        internal static void SetHostData(ItemListView list, StorableItemCollection items) => list.Items = items;
 
-        internal static void SetHostCaption(ItemListView list, Image image) => list.SetImage(image);
 
         /// <summary>
         /// A list's Tag is its group; the handlers and FindHostForGroup read it back.
@@ -173,13 +162,9 @@ namespace System.Windows.Forms
 
         internal static void SetListTag(Control list, object tag) => list.Tag = tag;
 
-        internal static string GetGroupName(StorableGroup group) => group.Text;
 
-        internal static string GetGroupTitle(StorableGroup group) => group.Text;
 
-        internal static StorableItemCollection GetGroupData(StorableGroup group) => group.Items;
 
-        internal static Image GetGroupCaption(StorableGroup group) => group.Image;
 
         /// <summary>
         /// The tag a list carries is its group itself.

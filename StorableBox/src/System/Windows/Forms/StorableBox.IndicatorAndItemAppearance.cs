@@ -14,21 +14,21 @@ namespace System.Windows.Forms
 		public Image ExpandIndicatorImage
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return (Image)GetHostLabel(this.GetItemHost()); }
+			get{ return GetHostExpandImage(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
 				// The image is compared by reference, so an equal but distinct Image still
 				// propagates. When nothing changes, the setter returns before touching any child
 				// and never invalidates this control itself.
-				if(value == GetHostLabel(this.GetItemHost())) return;
+				if(value == GetHostExpandImage(this.GetItemHost())) return;
 				// The host is updated before the children, so the early-exit check on the next
 				// assignment reads the new value.
-				SetHostOverlay(this.GetItemHost(), value);
+				SetHostExpandImage(this.GetItemHost(), value);
 				foreach(Control Control in this.Controls)
 				{
 					// Only ItemListView children receive the image, but every child in Controls is
 					// invalidated, whatever its type.
-					if(Control is ItemListView) SetGroupOverlay(Control as ItemListView, value);
+					if(Control is ItemListView) SetGroupExpandImage(Control as ItemListView, value);
 					InvalidateControlSurface(Control);
 				}
 			}
@@ -135,7 +135,7 @@ namespace System.Windows.Forms
 		public Font ItemMouseDownFont
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return (Font)GetHostMouseDownFont(this.GetItemHost()); }
+			get{ return GetHostMouseDownFont(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{ 
 				// Font defines no equality operator, so this compares references. A new Font with
@@ -160,7 +160,7 @@ namespace System.Windows.Forms
 		public Font ItemMouseOverFont
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return (Font)GetHostMouseOverFont(this.GetItemHost()); }
+			get{ return GetHostMouseOverFont(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{ 
 				// As with the pressed font, a distinct instance counts as a change, and the host

@@ -172,22 +172,22 @@ namespace System.Windows.Forms
 			if (!FeatureFlags.IsActive(212))
 			{
 				marker = new GroupMarker(ref bannerStyle);
-				SetHostExpanded(marker, true);
+				SetGroupExpanded(marker, true);
 				if (NeedsRegistration(marker))
 				{
 					RegisterHost(GetItemHost(), marker);
 				}
 				SetGroupForeColor(marker, GetHostForeColor(GetItemHost()));
-				SetGroupIndex(marker, GetHostCount(GetItemHost()));
-				SetGroupValue(marker, GetHostValue(GetItemHost()));
+				SetGroupBannerSize(marker, GetHostBannerSize(GetItemHost()));
+				SetGroupFont(marker, GetHostFont(GetItemHost()));
 				SetGroupColor(marker, GetHostColor(GetItemHost()));
 				SetGroupTint(marker, GetHostTint(GetItemHost()));
 			}
 			SetGroupGradientMode(marker, GetHostGradientMode(GetItemHost()));
-			SetGroupImage(marker, GetHostTag(GetItemHost()));
+			SetGroupImage(marker, GetHostImage(GetItemHost()));
 			SetGroupImageLayout(marker, GetHostImageLayout(GetItemHost()));
-			SetGroupBackground(marker, GetHostState(GetItemHost()));
-			SetGroupOverlay(marker, GetHostLabel(GetItemHost()));
+			SetGroupCollapseImage(marker, GetHostCollapseImage(GetItemHost()));
+			SetGroupExpandImage(marker, GetHostExpandImage(GetItemHost()));
 			SetGroupFont(marker, GetHostFont(GetItemHost()));
 			SetGroupSize(marker, GetHostSize(GetItemHost()));
 			return marker;
@@ -207,28 +207,28 @@ namespace System.Windows.Forms
 				host = new ItemListView(ref bannerStyle);
 				// Unlike a group marker, which always starts expanded, a host starts in its
 				// group's own expanded state.
-				SetHostExpanded(host, IsGroupExpanded(group));
+				SetGroupExpanded(host, IsGroupExpanded(group));
 				if (NeedsRegistration(host))
 				{
 					RegisterHost(GetItemHost(), host);
 				}
 				SetGroupForeColor(host, GetHostForeColor(GetItemHost()));
-				SetGroupIndex(host, GetHostCount(GetItemHost()));
-				SetGroupValue(host, GetHostValue(GetItemHost()));
+				SetGroupBannerSize(host, GetHostBannerSize(GetItemHost()));
+				SetGroupFont(host, GetHostFont(GetItemHost()));
 				SetGroupColor(host, GetHostColor(GetItemHost()));
 				SetGroupTint(host, GetHostTint(GetItemHost()));
 				SetGroupGradientMode(host, GetHostGradientMode(GetItemHost()));
 			}
-			SetGroupImage(host, GetHostTag(GetItemHost()));
+			SetGroupImage(host, GetHostImage(GetItemHost()));
 			SetGroupImageLayout(host, GetHostImageLayout(GetItemHost()));
-			SetGroupBackground(host, GetHostState(GetItemHost()));
-			SetGroupOverlay(host, GetHostLabel(GetItemHost()));
+			SetGroupCollapseImage(host, GetHostCollapseImage(GetItemHost()));
+			SetGroupExpandImage(host, GetHostExpandImage(GetItemHost()));
 			SetGroupFont(host, GetHostFont(GetItemHost()));
 			SetGroupSize(host, GetHostSize(GetItemHost()));
-			SetHostName(host, GetGroupName(group));
-			SetHostTitle(host, GetGroupTitle(group));
-			SetHostData(host, GetGroupData(group));
-			SetHostCaption(host, GetGroupCaption(group));
+			SetHostName(host, GetGroupText(group));
+			SetListText(host, GetGroupText(group));
+			SetListItems(host, GetGroupItems(group));
+			SetListImage(host, GetGroupImage(group));
 			SetHostGroup(host, group);
 			// Any change to the host's items runs RebuildGroupItems, so the group's item list
 			// follows the view.

@@ -32,16 +32,16 @@ namespace System.Windows.Forms
 				RegisterHost(GetItemHost(), e);
 			// The index is the host's count taken at this moment, so a marker updated later gets
 			// the count as it is then.
-			SetGroupIndex(e, GetHostCount(GetItemHost()));
-			SetGroupValue(e, GetHostValue(GetItemHost()));
+			SetGroupBannerSize(e, GetHostBannerSize(GetItemHost()));
+			SetGroupFont(e, GetHostFont(GetItemHost()));
 			SetGroupColor(e, GetHostColor(GetItemHost()));
 			SetGroupTint(e, GetHostTint(GetItemHost()));
 			SetGroupGradientMode(e, GetHostGradientMode(GetItemHost()));
-			SetGroupImage(e, GetHostTag(GetItemHost()));
+			SetGroupImage(e, GetHostImage(GetItemHost()));
 			SetGroupImageLayout(e, GetHostImageLayout(GetItemHost()));
-			SetGroupBackground(e, GetHostState(GetItemHost()));
-			SetGroupOverlay(e, GetHostLabel(GetItemHost()));
-			SetGroupStyle(e, GetHostStyle(GetItemHost()));
+			SetGroupCollapseImage(e, GetHostCollapseImage(GetItemHost()));
+			SetGroupExpandImage(e, GetHostExpandImage(GetItemHost()));
+			SetGroupFont(e, GetHostFont(GetItemHost()));
 			SetGroupSize(e, GetHostSize(GetItemHost()));
 			// The repaint is requested only after every property is set, so the surface is drawn
 			// once with the full appearance.
@@ -61,16 +61,16 @@ namespace System.Windows.Forms
 			SetGroupExpanded(e, IsGroupExpanded(o));
 			if(IsDetached(e))
 				RegisterHost(GetItemHost(), e);
-			SetGroupIndex(e, GetHostCount(GetItemHost()));
-			SetGroupValue(e, GetHostValue(GetItemHost()));
+			SetGroupBannerSize(e, GetHostBannerSize(GetItemHost()));
+			SetGroupFont(e, GetHostFont(GetItemHost()));
 			SetGroupColor(e, GetHostColor(GetItemHost()));
 			SetGroupTint(e, GetHostTint(GetItemHost()));
 			SetGroupGradientMode(e, GetHostGradientMode(GetItemHost()));
-			SetGroupImage(e, GetHostTag(GetItemHost()));
+			SetGroupImage(e, GetHostImage(GetItemHost()));
 			SetGroupImageLayout(e, GetHostImageLayout(GetItemHost()));
-			SetGroupBackground(e, GetHostState(GetItemHost()));
-			SetGroupOverlay(e, GetHostLabel(GetItemHost()));
-			SetGroupStyle(e, GetHostStyle(GetItemHost()));
+			SetGroupCollapseImage(e, GetHostCollapseImage(GetItemHost()));
+			SetGroupExpandImage(e, GetHostExpandImage(GetItemHost()));
+			SetGroupFont(e, GetHostFont(GetItemHost()));
 			SetGroupSize(e, GetHostSize(GetItemHost()));
 			// The host's appearance is applied first and the group's text, items, image list and
 			// tag after, so the group's own content is set last.

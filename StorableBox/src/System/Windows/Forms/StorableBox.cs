@@ -63,14 +63,12 @@ namespace System.Windows.Forms {
 		[Description("元件標籤的背景影像"),Category("Appearance"),DefaultValue(typeof(Drawing.Image),""),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Drawing.Image BannerImage {
 			get {
-				// The background image is read back through GetHostTag, while the setter writes
-				// through SetHostImage.
-				return (Drawing.Image)GetHostTag(GetItemHost());
+				return GetHostImage(GetItemHost());
 			}
 			set {
-				// The cast to object makes this a reference comparison. Assigning a different
-				// Image instance with identical pixels still counts as a change.
-				if((object)value==GetHostTag(GetItemHost()))
+				// Image has no equality operator, so this compares references. Assigning a
+				// different Image instance with identical pixels still counts as a change.
+				if(value==GetHostImage(GetItemHost()))
 					return;
 				SetHostImage(GetItemHost(),value);
 				foreach(Control C in this.Controls) {
@@ -151,19 +149,16 @@ namespace System.Windows.Forms {
 		[Description("用來指示元件為摺疊中的圖示影像"),Category("Appearance"),DefaultValue(typeof(Drawing.Image),""),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Drawing.Image CollapseIndicatorImage {
 			get {
-				// The getter reads GetHostState, while the setter writes through SetHostBackground
-				// and SetGroupBackground. The early return compares against the GetHostState
-				// value.
-				return (Drawing.Image)GetHostState(GetItemHost());
+				return GetHostCollapseImage(GetItemHost());
 			}
 			set {
-				// The cast to object makes this a reference comparison, as in BannerImage.
-				if((object)value==GetHostState(GetItemHost()))
+				// This compares references, as in BannerImage.
+				if(value==GetHostCollapseImage(GetItemHost()))
 					return;
-				SetHostBackground(GetItemHost(),value);
+				SetHostCollapseImage(GetItemHost(),value);
 				foreach(Control C in this.Controls) {
 					if(C is ItemListView)
-						SetGroupBackground(C as ItemListView,value);
+						SetGroupCollapseImage(C as ItemListView,value);
 					InvalidateControlSurface(C);
 				}
 			}

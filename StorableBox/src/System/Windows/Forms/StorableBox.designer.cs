@@ -237,7 +237,7 @@ namespace System.Windows.Forms
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     public Font BannerFont
     {
-      get { return (Font)this.GetHostValue(this.GetItemHost()); }
+      get { return GetHostFont(this.GetItemHost()); }
       set { this.SetHostFont(this.GetItemHost(), value); }
     }
 
@@ -377,18 +377,18 @@ namespace System.Windows.Forms
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     public int BannerSize
     {
-      get { return this.GetHostCount(this.GetItemHost()); }
+      get { return this.GetHostBannerSize(this.GetItemHost()); }
       set
       {
         if (value >= 2)
         {
-          if (value != this.GetHostCount(this.GetItemHost()))
+          if (value != this.GetHostBannerSize(this.GetItemHost()))
           {
-            this.SetHostIndex(this.GetItemHost(), value);
+            this.SetHostBannerSize(this.GetItemHost(), value);
             foreach (Control ctl in this.Controls)
             {
               if (ctl is ItemListView)
-                this.SetGroupIndex((ItemListView)ctl, value);
+                this.SetGroupBannerSize((ItemListView)ctl, value);
             }
           }
           this.Invalidate();
