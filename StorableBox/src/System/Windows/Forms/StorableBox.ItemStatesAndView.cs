@@ -31,7 +31,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                Color color = this.GetItemHost().ItemMouseOverBackColor; return color;
+                return this.GetItemHost().ItemMouseOverBackColor;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -72,7 +72,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                Color color = this.GetItemHost().ItemMouseOverForeColor; return color;
+                return this.GetItemHost().ItemMouseOverForeColor;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -107,7 +107,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                Color color = this.GetItemHost().ItemMouseDownBackColor; return color;
+                return this.GetItemHost().ItemMouseDownBackColor;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -142,7 +142,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                Color color = this.GetItemHost().ItemMouseDownForeColor; return color;
+                return this.GetItemHost().ItemMouseDownForeColor;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -177,7 +177,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                Color color = this.GetItemHost().ItemSelectedBackColor; return color;
+                return this.GetItemHost().ItemSelectedBackColor;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -204,7 +204,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                Color color = this.GetItemHost().ItemSelectedForeColor; return color;
+                return this.GetItemHost().ItemSelectedForeColor;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -231,7 +231,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                ItemViewStyle viewStyle = this.GetItemHost().ItemView; return viewStyle;
+                return this.GetItemHost().ItemView;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
@@ -265,7 +265,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                Font font = this.GetItemHost().ItemSelectedFont; return font;
+                return this.GetItemHost().ItemSelectedFont;
             }
             [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
