@@ -44,7 +44,7 @@ namespace App.Listing
         /// <summary>
         /// Raised when the list is expanded or collapsed.
         /// </summary>
-        public event EventHandler ItemsChanged;
+        public event EventHandler ExpandedChanged;
 
         public ItemListView(ref BannerStyleInfo style)
         {
@@ -109,7 +109,7 @@ namespace App.Listing
 
         /// <summary>
         /// Expanded and IsExpanded are one state. A change animates the height and raises
-        /// ItemsChanged.
+        /// ExpandedChanged.
         /// </summary>
         public bool Expanded
         {
@@ -124,7 +124,7 @@ namespace App.Listing
                     lastPreferredSize = CalculatePreferredSize();
                 isAnimating = true;
                 animationTimer.Start();
-                ItemsChanged?.Invoke(this, EventArgs.Empty);
+                ExpandedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 

@@ -146,7 +146,7 @@ namespace System.Windows.Forms
         /// </summary>
         internal static void ActivateHost(Control list) => list.BringToFront();
 
-        internal static void AddItemsChangedHandler(ItemListView list, EventHandler handler) => list.ItemsChanged += handler;
+        internal static void AddExpandedChangedHandler(ItemListView list, EventHandler handler) => list.ExpandedChanged += handler;
 
         internal static void SetHostName(Control list, string name) => list.Name = name;
 

@@ -11,7 +11,7 @@ namespace System.Windows.Forms
 			OnMouseUp(e);
 		}
 
-		private void RebuildGroupItems(Object e, EventArgs o)
+		private void SyncGroupExpansion(object sender, EventArgs e)
 		{
 			foreach (StorableGroup group in groups)
 			{
@@ -35,7 +35,7 @@ namespace System.Windows.Forms
 			Invalidate();
 		}
 
-		private void SyncGroupScrollBars(Object e, EventArgs o)
+		private void SyncSelectedGroup(object sender, EventArgs e)
 		{
 			// A hidden control stops the drag scroll timer and does no selection work.
 			if (!Visible)
@@ -100,9 +100,9 @@ namespace System.Windows.Forms
 			}
 		}
 
-		private void OnHoverTimerTick(Object e, EventArgs o)
+		private void OnDoubleClickTimerTick(object sender, EventArgs e)
 		{
-			hoverDelayTimer.Enabled = false;
+			doubleClickTimer.Enabled = false;
 		}
 
 		private void HandleItemMouseMove(Object e, MouseEventArgs o)

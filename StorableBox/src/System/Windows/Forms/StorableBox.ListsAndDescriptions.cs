@@ -230,9 +230,9 @@ namespace System.Windows.Forms
 			SetListItems(host, GetGroupItems(group));
 			SetListImage(host, GetGroupImage(group));
 			SetHostGroup(host, group);
-			// Any change to the host's items runs RebuildGroupItems, so the group's item list
-			// follows the view.
-			AddItemsChangedHandler(host, new EventHandler(RebuildGroupItems));
+			// Expanding or collapsing the host runs SyncGroupExpansion, so the group's expanded
+			// state follows the view.
+			AddExpandedChangedHandler(host, new EventHandler(SyncGroupExpansion));
 			return host;
 		}
 

@@ -139,7 +139,7 @@ namespace System.Windows.Forms
             GetItemHost().ItemMouseLeave += new EventHandler(HandleItemMouseLeave);
             GetItemHost().ItemMouseDown += new MouseEventHandler(HandleItemMouseDown);
             GetItemHost().ItemMouseMove += new MouseEventHandler(HandleItemMouseMove);
-            GetItemHost().ItemMouseUp += new MouseEventHandler(HandleItemMouse);
+            GetItemHost().ItemMouseUp += new MouseEventHandler(HandleItemMouseUp);
             GetItemHost().DragBegin += new EventHandler(HandleDragBegin);
             GetItemHost().Dragging += new EventHandler(HandleDragging);
             GetItemHost().DragEnd += new EventHandler(HandleDragEnd);

@@ -9,7 +9,7 @@ namespace System.Windows.Forms {
 	public partial class StorableBox : UserControl {
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HandleItemMouse ( object sender, MouseEventArgs args ) {
+		private void HandleItemMouseUp ( object sender, MouseEventArgs args ) {
 			if ( !( sender is ItemNode ) )
 				return;
 			ItemNode node = ( ItemNode ) sender;
@@ -32,15 +32,15 @@ namespace System.Windows.Forms {
 			OnItemMouseUp( group, item, args );
 
 			// A second click while the timer is still running counts as a double click.
-			if ( !hoverDelayTimer.Enabled ) {
+			if ( !doubleClickTimer.Enabled ) {
 				// The first click only starts the timer; a second click before it ticks raises the
 				// double-click event.
-				hoverDelayTimer.Start();
+				doubleClickTimer.Start();
 				return;
 			}
 			// Stopping the timer here means a third click starts a new pair rather than raising a
 			// second double-click.
-			hoverDelayTimer.Stop();
+			doubleClickTimer.Stop();
 			OnItemDoubleClick( group, item );
 		}
 

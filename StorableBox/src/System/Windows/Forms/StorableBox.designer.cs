@@ -58,13 +58,13 @@ namespace System.Windows.Forms
       this.components = new System.ComponentModel.Container();
       this.dragScrollTimer = new Timer(this.components);
       this.scrollTimer = new Timer(this.components);
-      this.hoverDelayTimer = new Timer(this.components);
+      this.doubleClickTimer = new Timer(this.components);
       this.SuspendLayout();
-      this.dragScrollTimer.Tick += SyncGroupScrollBars;
+      this.dragScrollTimer.Tick += SyncSelectedGroup;
       this.scrollTimer.Interval = 500;
       this.scrollTimer.Tick += OnScrollTimerTick;
-      this.hoverDelayTimer.Interval = 500;
-      this.hoverDelayTimer.Tick += OnHoverTimerTick;
+      this.doubleClickTimer.Interval = 500;
+      this.doubleClickTimer.Tick += OnDoubleClickTimerTick;
       //
       //StorableBox
       //
@@ -76,7 +76,7 @@ namespace System.Windows.Forms
     }
         private Timer dragScrollTimer;
         private Timer scrollTimer;
-        private Timer hoverDelayTimer;
+        private Timer doubleClickTimer;
 
     #endregion
     #region Events
