@@ -15,7 +15,7 @@ namespace App.Listing
     internal partial class ItemListView : UserControl
     {
         private BannerStyleInfo appearance;
-        private Panel hostControl;
+        private Panel bannerPanel;
         private PictureBox indicator;
         private ImageList indicatorImages;
         private int expandedImageIndex = 0;
@@ -72,21 +72,21 @@ namespace App.Listing
             indicator.BackColor = Color.Transparent;
             indicator.Click += OnBannerClick;
 
-            hostControl = new Panel();
-            hostControl.Dock = DockStyle.Top;
-            hostControl.Height = appearance.BannerSize;
-            hostControl.Controls.Add(indicator);
-            hostControl.Paint += OnBannerPaint;
-            hostControl.Click += OnBannerClick;
-            hostControl.Resize += (sender, e) => hostControl.Invalidate();
+            bannerPanel = new Panel();
+            bannerPanel.Dock = DockStyle.Top;
+            bannerPanel.Height = appearance.BannerSize;
+            bannerPanel.Controls.Add(indicator);
+            bannerPanel.Paint += OnBannerPaint;
+            bannerPanel.Click += OnBannerClick;
+            bannerPanel.Resize += (sender, e) => bannerPanel.Invalidate();
 
             Controls.Add(itemPanel);
-            Controls.Add(hostControl);
+            Controls.Add(bannerPanel);
             Dock = DockStyle.Top;
             Margin = Padding.Empty;
             BuildIndicatorImages();
             ResumeLayout(false);
-            Height = hostControl.Height;
+            Height = bannerPanel.Height;
 
             animationTimer = new Timer();
             animationTimer.Interval = 10;
@@ -95,7 +95,7 @@ namespace App.Listing
 
         internal BannerStyleInfo GetAppearance() => appearance;
 
-        private int GetHeaderHeight() => hostControl.Height;
+        private int GetHeaderHeight() => bannerPanel.Height;
 
         private ItemViewStyle GetViewStyle() => appearance.ViewStyle;
 
@@ -205,7 +205,7 @@ namespace App.Listing
         /// </summary>
         protected ItemNode InsertNode(StorableItem item, int index)
         {
-            ItemNode node = CreateContainer(item);
+            ItemNode node = CreateNode(item);
             if (node == null)
                 return null;
             GetNodeControls().Add(node);
@@ -266,11 +266,11 @@ namespace App.Listing
 
         private void OnBannerPaint(object sender, PaintEventArgs e)
         {
-            Rectangle bounds = hostControl.ClientRectangle;
+            Rectangle bounds = bannerPanel.ClientRectangle;
             if (bounds.Width <= 0 || bounds.Height <= 0)
                 return;
             Graphics g = e.Graphics;
-            if (hostControl.BackgroundImage == null)
+            if (bannerPanel.BackgroundImage == null)
             {
                 LinearGradientMode mode = gradientMode == GradientModes.Horizontal ? LinearGradientMode.Horizontal : LinearGradientMode.Vertical;
                 using (LinearGradientBrush brush = new LinearGradientBrush(bounds, ControlPaint.LightLight(bannerBackColor), bannerBackColor, mode))
@@ -290,7 +290,7 @@ namespace App.Listing
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
-            hostControl.Invalidate();
+            bannerPanel.Invalidate();
         }
 
         private void BuildIndicatorImages()
@@ -351,39 +351,39 @@ namespace App.Listing
         internal Color BannerForeColor
         {
             get { return bannerForeColor; }
-            set { bannerForeColor = value; hostControl.Invalidate(); }
+            set { bannerForeColor = value; bannerPanel.Invalidate(); }
         }
 
         internal GradientModes GradientMode
         {
             get { return gradientMode; }
-            set { gradientMode = value; hostControl.Invalidate(); }
+            set { gradientMode = value; bannerPanel.Invalidate(); }
         }
 
         internal Image BannerImage
         {
-            get { return hostControl.BackgroundImage; }
-            set { hostControl.BackgroundImage = value; }
+            get { return bannerPanel.BackgroundImage; }
+            set { bannerPanel.BackgroundImage = value; }
         }
 
         internal ImageLayout BannerImageLayout
         {
-            get { return hostControl.BackgroundImageLayout; }
-            set { hostControl.BackgroundImageLayout = value; }
+            get { return bannerPanel.BackgroundImageLayout; }
+            set { bannerPanel.BackgroundImageLayout = value; }
         }
 
         internal Size BannerIconSize
         {
             get { return bannerIconSize; }
-            set { bannerIconSize = value; hostControl.Invalidate(); }
+            set { bannerIconSize = value; bannerPanel.Invalidate(); }
         }
 
         internal int BannerHeight
         {
-            get { return hostControl.Height; }
+            get { return bannerPanel.Height; }
             set
             {
-                hostControl.Height = value;
+                bannerPanel.Height = value;
                 if (!isAnimating)
                     UpdateSize();
             }
@@ -401,9 +401,9 @@ namespace App.Listing
             set { collapseImage = value; BuildIndicatorImages(); }
         }
 
-        internal void SetSize(Size value) => RefreshNodes();
+        internal void SetItemSize(Size value) => RefreshNodes();
 
-        internal void SetMaximumSize(Size value)
+        internal void SetIndicatorSize(Size value)
         {
             indicatorSize = value;
             BuildIndicatorImages();
@@ -413,7 +413,7 @@ namespace App.Listing
 
         internal void SetBorderColor(Color value) => RefreshNodes();
 
-        internal void SetMargin(Padding value) => RefreshNodes();
+        internal void SetItemMargin(Padding value) => RefreshNodes();
 
         internal void SetForeColor(Color value)
         {
@@ -421,21 +421,21 @@ namespace App.Listing
             RefreshNodes();
         }
 
-        internal void SetBackColor(Color value)
+        internal void SetBannerBackColor(Color value)
         {
             bannerBackColor = value;
-            hostControl.Invalidate();
+            bannerPanel.Invalidate();
         }
 
-        internal void SetFont(Font value)
+        internal void SetBannerFont(Font value)
         {
             bannerFont = value;
-            hostControl.Invalidate();
+            bannerPanel.Invalidate();
         }
 
-        internal void SetFontCache(Font value) => itemPanel.Invalidate(true);
+        internal void SetMouseDownFont(Font value) => itemPanel.Invalidate(true);
 
-        internal void SetFontFace(Font value) => itemPanel.Invalidate(true);
+        internal void SetMouseOverFont(Font value) => itemPanel.Invalidate(true);
 
         internal void SetViewStyle(ItemViewStyle value) => RefreshNodes();
 
@@ -451,10 +451,10 @@ namespace App.Listing
         {
         }
 
-        internal void SetImage(Image value)
+        internal void SetBannerIcon(Image value)
         {
             bannerIcon = value;
-            hostControl.Invalidate();
+            bannerPanel.Invalidate();
         }
 
         internal void SetText(string value) => Text = value;

@@ -53,7 +53,7 @@ namespace App.Listing
         private void UpdateSize()
         {
             // When expanded, recompute and keep the preferred size, because GetNextHeight animates
-            // toward it. When collapsed, the height follows hostControl instead.
+            // toward it. When collapsed, the height follows bannerPanel instead.
             if (isExpanded)
             {
                 lastPreferredSize = CalculatePreferredSize();
@@ -61,7 +61,7 @@ namespace App.Listing
             }
             else
             {
-                this.Height = hostControl.Height;
+                this.Height = bannerPanel.Height;
             }
 
             // Force a relayout so the tiles flow into the new height straight away.
@@ -69,7 +69,7 @@ namespace App.Listing
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private ItemNode CreateContainer(StorableItem info)
+        private ItemNode CreateNode(StorableItem info)
         {
             // A null item yields no tile, and callers must handle the null result.
             if (info == null)

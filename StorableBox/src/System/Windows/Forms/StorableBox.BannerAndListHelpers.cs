@@ -19,7 +19,7 @@ namespace System.Windows.Forms
 
         internal static void SetHostColor(BannerStyleInfo style, Color value) => style.BannerBackColor = value;
 
-        internal static void SetGroupColor(ItemListView list, Color value) => list.SetBackColor(value);
+        internal static void SetGroupColor(ItemListView list, Color value) => list.SetBannerBackColor(value);
 
         internal static Color GetHostTint(BannerStyleInfo style) => style.BannerForeColor;
 
@@ -67,7 +67,7 @@ namespace System.Windows.Forms
 
         internal static void SetHostIndicatorSize(BannerStyleInfo style, Size value) => style.IndicatorImageSize = value;
 
-        internal static void SetGroupIndicatorSize(ItemListView list, Size value) => list.SetMaximumSize(value);
+        internal static void SetGroupIndicatorSize(ItemListView list, Size value) => list.SetIndicatorSize(value);
 
         internal int GetHostBannerSize(BannerStyleInfo style) => style.BannerSize;
 
@@ -82,7 +82,7 @@ namespace System.Windows.Forms
         internal void SetHostFont(BannerStyleInfo style, Font font) => style.BannerFont = font;
 
 
-        internal static void SetGroupFont(ItemListView list, Font font) => list.SetFont(font);
+        internal static void SetGroupFont(ItemListView list, Font font) => list.SetBannerFont(font);
 
 
         private Font GetDefaultFont() => Control.DefaultFont;
@@ -91,13 +91,13 @@ namespace System.Windows.Forms
 
         internal static void SetHostMouseDownFont(BannerStyleInfo style, Font font) => style.ItemMouseDownFont = font;
 
-        internal static void SetGroupMouseDownFont(ItemListView list, Font font) => list.SetFontCache(font);
+        internal static void SetGroupMouseDownFont(ItemListView list, Font font) => list.SetMouseDownFont(font);
 
         internal static Font GetHostMouseOverFont(BannerStyleInfo style) => style.ItemMouseOverFont;
 
         internal static void SetHostMouseOverFont(BannerStyleInfo style, Font font) => style.ItemMouseOverFont = font;
 
-        internal static void SetGroupMouseOverFont(ItemListView list, Font font) => list.SetFontFace(font);
+        internal static void SetGroupMouseOverFont(ItemListView list, Font font) => list.SetMouseOverFont(font);
 
         internal static Size GetHostItemImageSize(BannerStyleInfo style) => style.ImageSize;
 

@@ -22,13 +22,13 @@ namespace System.Windows.Forms
 
         internal static void SetHostItemSize(BannerStyleInfo style, Size value) => style.SetSize(value);
 
-        internal static void SetGroupItemSize(ItemListView list, Size value) => list.SetSize(value);
+        internal static void SetGroupItemSize(ItemListView list, Size value) => list.SetItemSize(value);
 
         internal static Size GetPreferredSize(object style) => ((BannerStyleInfo)style).GetPreferredSize();
 
         internal static void SetMaximumSize(object style, Size value) => ((BannerStyleInfo)style).SetMaximumSize(value);
 
-        internal static void SetButtonMaximumSize(object button, Size value) => ((ItemListView)button).SetMaximumSize(value);
+        internal static void SetButtonMaximumSize(ItemListView list, Size value) => list.SetIndicatorSize(value);
 
         internal static int GetHostBorderSize(BannerStyleInfo style) => style.GetBorderWidth();
 
@@ -50,13 +50,13 @@ namespace System.Windows.Forms
         /// </summary>
         internal static void SetFont(object style, object font) => ((BannerStyleInfo)style).SetFont((Font)font);
 
-        internal static void SetButtonFont(object button, object font) => ((ItemListView)button).SetFont((Font)font);
+        internal static void SetButtonFont(ItemListView list, Font font) => list.SetBannerFont(font);
 
         internal static object GetFontHolder(object style) => ((BannerStyleInfo)style).GetFontHolder();
 
         internal static void SetFontCache(object style, object font) => ((BannerStyleInfo)style).SetFontCache((Font)font);
 
-        internal static void SetButtonFontCache(object button, object font) => ((ItemListView)button).SetFontCache((Font)font);
+        internal static void SetButtonFontCache(ItemListView list, Font font) => list.SetMouseDownFont(font);
 
         internal static object GetFontCache(object style) => ((BannerStyleInfo)style).GetFontCache();
 
@@ -66,7 +66,7 @@ namespace System.Windows.Forms
 
         internal static void SetBackColor(object style, Color value) => ((BannerStyleInfo)style).SetBackColor(value);
 
-        internal static void SetButtonBackColor(object button, Color value) => ((ItemListView)button).SetBackColor(value);
+        internal static void SetButtonBackColor(ItemListView list, Color value) => list.SetBannerBackColor(value);
 
         internal static Color GetHostBorderColor(BannerStyleInfo style) => style.GetBorderColor();
 
@@ -109,7 +109,7 @@ namespace System.Windows.Forms
 
         internal static void SetHostItemMargin(BannerStyleInfo style, Padding value) => style.SetMargin(value);
 
-        internal static void SetListItemMargin(ItemListView list, Padding value) => list.SetMargin(value);
+        internal static void SetListItemMargin(ItemListView list, Padding value) => list.SetItemMargin(value);
 
         internal static Size GetMinimumSize(object style) => ((BannerStyleInfo)style).GetMinimumSize();
 
@@ -280,13 +280,13 @@ namespace System.Windows.Forms
 
         internal static void SetButtonDirection(object button, StorableDirection value) => ((ItemListView)button).SetDirection(value);
 
-        internal static void SetButtonFontFace(object button, object font) => ((ItemListView)button).SetFontFace((Font)font);
+        internal static void SetButtonFontFace(ItemListView list, Font font) => list.SetMouseOverFont(font);
 
         internal static bool IsGroupExpanded(StorableGroup group) => group.Expanded;
 
         internal static Image GetGroupImage(StorableGroup group) => group.Image;
 
-        internal static void SetListImage(ItemListView list, Image image) => list.SetImage(image);
+        internal static void SetListImage(ItemListView list, Image image) => list.SetBannerIcon(image);
 
         internal static string GetGroupText(StorableGroup group) => group.Text;
 
