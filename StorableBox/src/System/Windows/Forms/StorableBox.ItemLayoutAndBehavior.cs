@@ -36,7 +36,7 @@ namespace System.Windows.Forms
                     SetHostItemMargin(GetItemHost(), value);
                     // The enumerator is taken and released by hand so that it is disposed in the
                     // finally block even if a list update throws.
-                    System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                    System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                     try
                     {
                         while (MoveNextItem(enumerator))
@@ -96,7 +96,7 @@ namespace System.Windows.Forms
                 // The host holds the size for lists created later, and the loop below updates the
                 // lists that already exist.
                 SetHostItemImageSize(GetItemHost(), value);
-                System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
                     while (MoveNextItem(enumerator))
@@ -139,7 +139,7 @@ namespace System.Windows.Forms
                 }
 
                 SetHostItemImageAlign(GetItemHost(), value);
-                System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
                     while (MoveNextItem(enumerator))
@@ -155,7 +155,7 @@ namespace System.Windows.Forms
                         // Each list's own controls are walked in a nested loop with its own
                         // finally block, so the inner enumerator is disposed before the outer loop
                         // moves on.
-                        System.Collections.IEnumerator childEnumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetListControls(control as ItemListView));
+                        System.Collections.IEnumerator childEnumerator = GetArrangedEnumerator(GetListControls(control as ItemListView));
                         try
                         {
                             while (MoveNextItem(childEnumerator))
@@ -212,7 +212,7 @@ namespace System.Windows.Forms
                 }
 
                 SetHostTextAlign(GetItemHost(), value);
-                System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
                     while (MoveNextItem(enumerator))
@@ -220,7 +220,7 @@ namespace System.Windows.Forms
                         Control control = (Control)GetCurrentItem(enumerator);
                         if (control is ItemListView)
                         {
-                            System.Collections.IEnumerator childEnumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetListControls(control as ItemListView));
+                            System.Collections.IEnumerator childEnumerator = GetArrangedEnumerator(GetListControls(control as ItemListView));
                             try
                             {
                                 while (MoveNextItem(childEnumerator))
@@ -276,7 +276,7 @@ namespace System.Windows.Forms
                 }
 
                 SetHostTextImageRelation(GetItemHost(), value);
-                System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
                     while (MoveNextItem(enumerator))
@@ -284,7 +284,7 @@ namespace System.Windows.Forms
                         Control control = (Control)GetCurrentItem(enumerator);
                         if (control is ItemListView)
                         {
-                            System.Collections.IEnumerator childEnumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetListControls(control as ItemListView));
+                            System.Collections.IEnumerator childEnumerator = GetArrangedEnumerator(GetListControls(control as ItemListView));
                             try
                             {
                                 while (MoveNextItem(childEnumerator))
