@@ -98,19 +98,19 @@ namespace System.Windows.Forms
 			}
 		}
 
-		private void ApplyLocalizedValue(MemberDescriptor mem, ResourceManager info_resourceManager)
+		private void ApplyLocalizedValue(MemberDescriptor mem, ResourceManager resourceManager)
 		{
 			if (FeatureFlags.IsActive(208))
 			{
 				return;
 			}
-			if (mem == null || info_resourceManager == null)
+			if (mem == null || resourceManager == null)
 			{
 				return;
 			}
 			// Members with no entry, or an empty entry, in the resource set keep the description
 			// given by their attributes.
-			string text = (string)info_resourceManager.GetObject(mem.Name);
+			string text = (string)resourceManager.GetObject(mem.Name);
 			if (string.IsNullOrEmpty(text))
 			{
 				return;
@@ -125,10 +125,10 @@ namespace System.Windows.Forms
 			// The text is written into a non-public instance field of the attribute object itself,
 			// so every later lookup of that attribute through TypeDescriptor sees the localized
 			// string. If the field is not found, nothing changes.
-			FieldInfo info_fieldInfo = attribute.GetType().GetField(FeatureFlags.GetText(284), BindingFlags.Instance | BindingFlags.NonPublic);
-			if (info_fieldInfo != null)
+			FieldInfo field = attribute.GetType().GetField(FeatureFlags.GetText(284), BindingFlags.Instance | BindingFlags.NonPublic);
+			if (field != null)
 			{
-				info_fieldInfo.SetValue(attribute, text);
+				field.SetValue(attribute, text);
 			}
 		}
 
