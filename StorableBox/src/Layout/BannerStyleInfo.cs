@@ -117,12 +117,10 @@ namespace Layout
 		internal void SetViewStyle(ItemViewStyle value) => viewStyle = value;
 
 		internal Size ItemSize => itemSize;
-		internal Size GetSize() => itemSize;
-		internal void SetSize(Size value) => itemSize = value;
+		internal void SetItemSize(Size value) => itemSize = value;
 
 		internal Padding ItemMargin => itemMargin;
-		internal Padding GetMargin() => itemMargin;
-		internal void SetMargin(Padding value) => itemMargin = value;
+		internal void SetItemMargin(Padding value) => itemMargin = value;
 
 		internal Padding ItemPadding => itemPadding;
 		internal Padding GetItemPadding() => itemPadding;
@@ -187,8 +185,7 @@ namespace Layout
 		internal Size ImageSize { get { return itemImageSize; } set { itemImageSize = value; } }
 
 		internal ContentAlignment ImageAlign => imageAlign;
-		internal ContentAlignment GetContentAlignment() => imageAlign;
-		internal void SetContentAlignment(ContentAlignment value) => imageAlign = value;
+		internal void SetImageAlign(ContentAlignment value) => imageAlign = value;
 
 		internal ContentAlignment TextAlign => textAlign;
 		internal ContentAlignment GetTextAlign() => textAlign;

@@ -18,9 +18,9 @@ namespace System.Windows.Forms
         /// InvalidCastException. A null argument passes the cast but throws NullReferenceException
         /// when the instance method is called.
         /// </summary>
-        internal static Size GetHostItemSize(BannerStyleInfo style) => style.GetSize();
+        internal static Size GetHostItemSize(BannerStyleInfo style) => style.ItemSize;
 
-        internal static void SetHostItemSize(BannerStyleInfo style, Size value) => style.SetSize(value);
+        internal static void SetHostItemSize(BannerStyleInfo style, Size value) => style.SetItemSize(value);
 
         internal static void SetGroupItemSize(ItemListView list, Size value) => list.SetItemSize(value);
 
@@ -96,7 +96,7 @@ namespace System.Windows.Forms
 
         internal static void SetButtonViewStyle(object button, ItemViewStyle value) => ((ItemListView)button).SetViewStyle(value);
 
-        internal static Padding GetHostItemMargin(BannerStyleInfo style) => style.GetMargin();
+        internal static Padding GetHostItemMargin(BannerStyleInfo style) => style.ItemMargin;
 
         /// <summary>
         /// Padding's != compares all four sides, so Padding(1) against Padding(1, 1, 1, 2) counts
@@ -107,7 +107,7 @@ namespace System.Windows.Forms
             return left != right;
         }
 
-        internal static void SetHostItemMargin(BannerStyleInfo style, Padding value) => style.SetMargin(value);
+        internal static void SetHostItemMargin(BannerStyleInfo style, Padding value) => style.SetItemMargin(value);
 
         internal static void SetListItemMargin(ItemListView list, Padding value) => list.SetItemMargin(value);
 
@@ -117,9 +117,9 @@ namespace System.Windows.Forms
 
         internal static void SetButtonMinimumSize(object button, Size value) => ((ItemListView)button).SetMinimumSize(value);
 
-        internal static ContentAlignment GetHostItemImageAlign(BannerStyleInfo style) => style.GetContentAlignment();
+        internal static ContentAlignment GetHostItemImageAlign(BannerStyleInfo style) => style.ImageAlign;
 
-        internal static void SetHostItemImageAlign(BannerStyleInfo style, ContentAlignment value) => style.SetContentAlignment(value);
+        internal static void SetHostItemImageAlign(BannerStyleInfo style, ContentAlignment value) => style.SetImageAlign(value);
 
         internal static object GetButtonAlignment(object button) => ((ItemListView)button).GetAlignment();
 
