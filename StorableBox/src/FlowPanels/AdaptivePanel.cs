@@ -8,7 +8,7 @@ using Utilities;
 namespace FlowPanels;
 [Serializable]
 internal partial class AdaptivePanel : FlowLayoutPanel {
-	private object itemView;
+	private BannerStyleInfo itemView;
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	[SpecialName]
 	internal BannerStyleInfo EnsureItemView() {
@@ -17,7 +17,7 @@ internal partial class AdaptivePanel : FlowLayoutPanel {
 		if (itemView == null) {
 			itemView = new BannerStyleInfo();
 		}
-		return (BannerStyleInfo)itemView;
+		return itemView;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	private void AdjustChildWidths() {

@@ -18,7 +18,7 @@ namespace Rendering
         [MethodImpl(MethodImplOptions.NoInlining)]
         private bool IsInAnyGroup(StorableItem item)
         {
-            StorableBox box = (StorableBox) ((BannerStyleInfo) GetAppearance()).Owner;
+            StorableBox box = GetAppearance().Owner;
             if (box == null)
             {
                 return false;
@@ -44,7 +44,7 @@ namespace Rendering
             {
                 return;
             }
-            StorableBox box = (StorableBox) ((BannerStyleInfo) GetAppearance()).Owner;
+            StorableBox box = GetAppearance().Owner;
             if (box == null)
             {
                 return;
