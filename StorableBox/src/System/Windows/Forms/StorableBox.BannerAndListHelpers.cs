@@ -13,7 +13,8 @@ namespace System.Windows.Forms
         /// <summary>
         /// Helpers for the banner and the lists: Host reads or writes the shared BannerStyleInfo,
         /// Group and List write an ItemListView (or GroupMarker), and group readers read a
-        /// StorableGroup.
+        /// StorableGroup. SetHostName, SetHostGroup and ActivateHost take a group's list, the
+        /// host of that group.
         /// </summary>
         internal static Color GetHostColor(BannerStyleInfo style) => style.BannerBackColor;
 
