@@ -83,10 +83,10 @@ namespace System.Windows.Forms
 			}
 			// Descriptions start from the default resource set; the localized set replaces it only
 			// when the current UI culture name equals the text stored under key 270.
-			ResourceManager resourceManager = (ResourceManager)GetEmptyValue();
+			ResourceManager resourceManager = GetDefaultResources();
 			if (GetCultureName(GetUICulture()) == FeatureFlags.GetText(270))
 			{
-				resourceManager = (ResourceManager)GetResourceKey();
+				resourceManager = GetLocalizedResources();
 			}
 			foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(this))
 			{
@@ -98,19 +98,19 @@ namespace System.Windows.Forms
 			}
 		}
 
-		private void ApplyLocalizedValue(MemberDescriptor mem, ResourceManager info_resourceManager)
+		private void ApplyLocalizedValue(MemberDescriptor mem, ResourceManager resourceManager)
 		{
 			if (FeatureFlags.IsActive(208))
 			{
 				return;
 			}
-			if (mem == null || info_resourceManager == null)
+			if (mem == null || resourceManager == null)
 			{
 				return;
 			}
 			// Members with no entry, or an empty entry, in the resource set keep the description
 			// given by their attributes.
-			string text = (string)info_resourceManager.GetObject(mem.Name);
+			string text = (string)resourceManager.GetObject(mem.Name);
 			if (string.IsNullOrEmpty(text))
 			{
 				return;
@@ -125,10 +125,10 @@ namespace System.Windows.Forms
 			// The text is written into a non-public instance field of the attribute object itself,
 			// so every later lookup of that attribute through TypeDescriptor sees the localized
 			// string. If the field is not found, nothing changes.
-			FieldInfo info_fieldInfo = attribute.GetType().GetField(FeatureFlags.GetText(284), BindingFlags.Instance | BindingFlags.NonPublic);
-			if (info_fieldInfo != null)
+			FieldInfo field = attribute.GetType().GetField(FeatureFlags.GetText(284), BindingFlags.Instance | BindingFlags.NonPublic);
+			if (field != null)
 			{
-				info_fieldInfo.SetValue(attribute, text);
+				field.SetValue(attribute, text);
 			}
 		}
 
@@ -156,7 +156,7 @@ namespace System.Windows.Forms
 			{
 				// Groups are compared by reference, so an equal but different group object finds
 				// no host.
-				if (control is ItemListView && GetTag(control) == (object)group)
+				if (control is ItemListView && GetHostGroup(control) == group)
 				{
 					return control as ItemListView;
 				}
@@ -172,22 +172,22 @@ namespace System.Windows.Forms
 			if (!FeatureFlags.IsActive(212))
 			{
 				marker = new GroupMarker(ref bannerStyle);
-				SetHostExpanded(marker, true);
+				SetGroupExpanded(marker, true);
 				if (NeedsRegistration(marker))
 				{
-					AddGroupItem(GetItemHost(), marker);
+					RegisterHost(GetItemHost(), marker);
 				}
-				SetButtonForeColor(marker, GetForeColor(GetItemHost()));
-				SetGroupIndex(marker, GetHostCount(GetItemHost()));
-				SetGroupValue(marker, GetHostValue(GetItemHost()));
+				SetGroupForeColor(marker, GetHostForeColor(GetItemHost()));
+				SetGroupBannerSize(marker, GetHostBannerSize(GetItemHost()));
+				SetGroupFont(marker, GetHostFont(GetItemHost()));
 				SetGroupColor(marker, GetHostColor(GetItemHost()));
 				SetGroupTint(marker, GetHostTint(GetItemHost()));
 			}
 			SetGroupGradientMode(marker, GetHostGradientMode(GetItemHost()));
-			SetGroupImage(marker, GetHostTag(GetItemHost()));
+			SetGroupImage(marker, GetHostImage(GetItemHost()));
 			SetGroupImageLayout(marker, GetHostImageLayout(GetItemHost()));
-			SetGroupBackground(marker, GetHostState(GetItemHost()));
-			SetGroupOverlay(marker, GetHostLabel(GetItemHost()));
+			SetGroupCollapseImage(marker, GetHostCollapseImage(GetItemHost()));
+			SetGroupExpandImage(marker, GetHostExpandImage(GetItemHost()));
 			SetGroupFont(marker, GetHostFont(GetItemHost()));
 			SetGroupSize(marker, GetHostSize(GetItemHost()));
 			return marker;
@@ -207,32 +207,32 @@ namespace System.Windows.Forms
 				host = new ItemListView(ref bannerStyle);
 				// Unlike a group marker, which always starts expanded, a host starts in its
 				// group's own expanded state.
-				SetHostExpanded(host, IsGroupExpanded(group));
+				SetGroupExpanded(host, IsGroupExpanded(group));
 				if (NeedsRegistration(host))
 				{
-					AddGroupItem(GetItemHost(), host);
+					RegisterHost(GetItemHost(), host);
 				}
-				SetButtonForeColor(host, GetForeColor(GetItemHost()));
-				SetGroupIndex(host, GetHostCount(GetItemHost()));
-				SetGroupValue(host, GetHostValue(GetItemHost()));
+				SetGroupForeColor(host, GetHostForeColor(GetItemHost()));
+				SetGroupBannerSize(host, GetHostBannerSize(GetItemHost()));
+				SetGroupFont(host, GetHostFont(GetItemHost()));
 				SetGroupColor(host, GetHostColor(GetItemHost()));
 				SetGroupTint(host, GetHostTint(GetItemHost()));
 				SetGroupGradientMode(host, GetHostGradientMode(GetItemHost()));
 			}
-			SetGroupImage(host, GetHostTag(GetItemHost()));
+			SetGroupImage(host, GetHostImage(GetItemHost()));
 			SetGroupImageLayout(host, GetHostImageLayout(GetItemHost()));
-			SetGroupBackground(host, GetHostState(GetItemHost()));
-			SetGroupOverlay(host, GetHostLabel(GetItemHost()));
+			SetGroupCollapseImage(host, GetHostCollapseImage(GetItemHost()));
+			SetGroupExpandImage(host, GetHostExpandImage(GetItemHost()));
 			SetGroupFont(host, GetHostFont(GetItemHost()));
 			SetGroupSize(host, GetHostSize(GetItemHost()));
-			SetHostName(host, GetGroupName(group));
-			SetHostTitle(host, GetGroupTitle(group));
-			SetHostData(host, GetGroupData(group));
-			SetHostCaption(host, GetGroupCaption(group));
+			SetHostName(host, GetGroupText(group));
+			SetListText(host, GetGroupText(group));
+			SetListItems(host, GetGroupItems(group));
+			SetListImage(host, GetGroupImage(group));
 			SetHostGroup(host, group);
-			// Any change to the host's items runs RebuildGroupItems, so the group's item list
-			// follows the view.
-			AddItemsChangedHandler(host, new EventHandler(RebuildGroupItems));
+			// Expanding or collapsing the host runs SyncGroupExpansion, so the group's expanded
+			// state follows the view.
+			AddExpandedChangedHandler(host, new EventHandler(SyncGroupExpansion));
 			return host;
 		}
 

@@ -20,7 +20,7 @@ namespace System.Windows.Forms
             {
                 // The item settings are stored on the shared item host, not on this control, so
                 // every getter reads whatever the host currently holds.
-                return GetMargin(GetItemHost());
+                return GetHostItemMargin(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -28,15 +28,15 @@ namespace System.Windows.Forms
             {
                 // Paddings are compared with a helper rather than ==, and only a differing value
                 // is stored and pushed down to the lists.
-                bool unchanged = !IsPaddingChanged(value, GetMargin(GetItemHost()));
+                bool unchanged = !PaddingsDiffer(value, GetHostItemMargin(GetItemHost()));
                 if (!unchanged)
                 {
                     // The host value is written before the lists are updated, so a list that reads
                     // the host while repainting already sees the new margin.
-                    SetMargin(GetItemHost(), value);
+                    SetHostItemMargin(GetItemHost(), value);
                     // The enumerator is taken and released by hand so that it is disposed in the
                     // finally block even if a list update throws.
-                    System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                    System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                     try
                     {
                         while (MoveNextItem(enumerator))
@@ -46,7 +46,7 @@ namespace System.Windows.Forms
                             // invalidated so that it redraws.
                             if (control is ItemListView)
                             {
-                                SetButtonMargin(control as ItemListView, value);
+                                SetListItemMargin(control as ItemListView, value);
                             }
 
                             InvalidateControlSurface(control);
@@ -96,7 +96,7 @@ namespace System.Windows.Forms
                 // The host holds the size for lists created later, and the loop below updates the
                 // lists that already exist.
                 SetHostItemImageSize(GetItemHost(), value);
-                System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
                     while (MoveNextItem(enumerator))
@@ -127,19 +127,19 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetContentAlignment(GetItemHost());
+                return GetHostItemImageAlign(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                if (value == GetContentAlignment(GetItemHost()))
+                if (value == GetHostItemImageAlign(GetItemHost()))
                 {
                     return;
                 }
 
-                SetContentAlignment(GetItemHost(), value);
-                System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                SetHostItemImageAlign(GetItemHost(), value);
+                System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
                     while (MoveNextItem(enumerator))
@@ -155,7 +155,7 @@ namespace System.Windows.Forms
                         // Each list's own controls are walked in a nested loop with its own
                         // finally block, so the inner enumerator is disposed before the outer loop
                         // moves on.
-                        System.Collections.IEnumerator childEnumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetListControls(control as ItemListView));
+                        System.Collections.IEnumerator childEnumerator = GetArrangedEnumerator(GetListControls(control as ItemListView));
                         try
                         {
                             while (MoveNextItem(childEnumerator))
@@ -165,7 +165,7 @@ namespace System.Windows.Forms
                                 // the list is invalidated.
                                 if (child is Nodes.ItemNode)
                                 {
-                                    SetImageAlign(child as Nodes.ItemNode, value);
+                                    SetNodeImageAlign(child as Nodes.ItemNode, value);
                                 }
 
                                 InvalidateControlSurface(child);
@@ -198,7 +198,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetTextAlignment(GetItemHost());
+                return GetHostTextAlign(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -206,13 +206,13 @@ namespace System.Windows.Forms
             {
                 // Same pattern as the image alignment: the value is stored on the host, then
                 // copied into every node of every list.
-                if (value == GetTextAlignment(GetItemHost()))
+                if (value == GetHostTextAlign(GetItemHost()))
                 {
                     return;
                 }
 
-                SetTextAlign(GetItemHost(), value);
-                System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                SetHostTextAlign(GetItemHost(), value);
+                System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
                     while (MoveNextItem(enumerator))
@@ -220,7 +220,7 @@ namespace System.Windows.Forms
                         Control control = (Control)GetCurrentItem(enumerator);
                         if (control is ItemListView)
                         {
-                            System.Collections.IEnumerator childEnumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetListControls(control as ItemListView));
+                            System.Collections.IEnumerator childEnumerator = GetArrangedEnumerator(GetListControls(control as ItemListView));
                             try
                             {
                                 while (MoveNextItem(childEnumerator))
@@ -228,7 +228,7 @@ namespace System.Windows.Forms
                                     Control child = (Control)GetCurrentItem(childEnumerator);
                                     if (child is Nodes.ItemNode)
                                     {
-                                        SetButtonTextAlign(child as Nodes.ItemNode, value);
+                                        SetNodeTextAlign(child as Nodes.ItemNode, value);
                                     }
 
                                     InvalidateControlSurface(child);
@@ -262,7 +262,7 @@ namespace System.Windows.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return GetTextImageRelation(GetItemHost());
+                return GetHostTextImageRelation(GetItemHost());
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -270,13 +270,13 @@ namespace System.Windows.Forms
             {
                 // The relation is applied to nodes one list at a time; a list added after this
                 // setter runs picks the value up only from the host.
-                if (value == GetTextImageRelation(GetItemHost()))
+                if (value == GetHostTextImageRelation(GetItemHost()))
                 {
                     return;
                 }
 
-                SetTextImageRelation(GetItemHost(), value);
-                System.Collections.IEnumerator enumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetControlCollection(this));
+                SetHostTextImageRelation(GetItemHost(), value);
+                System.Collections.IEnumerator enumerator = GetArrangedEnumerator(GetControlCollection(this));
                 try
                 {
                     while (MoveNextItem(enumerator))
@@ -284,7 +284,7 @@ namespace System.Windows.Forms
                         Control control = (Control)GetCurrentItem(enumerator);
                         if (control is ItemListView)
                         {
-                            System.Collections.IEnumerator childEnumerator = (System.Collections.IEnumerator)GetArrangedEnumerator(GetListControls(control as ItemListView));
+                            System.Collections.IEnumerator childEnumerator = GetArrangedEnumerator(GetListControls(control as ItemListView));
                             try
                             {
                                 while (MoveNextItem(childEnumerator))
@@ -292,7 +292,7 @@ namespace System.Windows.Forms
                                     Control child = (Control)GetCurrentItem(childEnumerator);
                                     if (child is Nodes.ItemNode)
                                     {
-                                        SetButtonTextImageRelation(child as Nodes.ItemNode, value);
+                                        SetNodeTextImageRelation(child as Nodes.ItemNode, value);
                                     }
 
                                     InvalidateControlSurface(child);
@@ -364,7 +364,7 @@ namespace System.Windows.Forms
                 SetHostClasslessMode(GetItemHost(), value);
                 // Switching between grouped and ungrouped layout empties the control collection,
                 // because the child controls built for one layout are not reused by the other.
-                ClearControls(GetControlCollection(this));
+                ClearControlCollection(GetControlCollection(this));
                 // The helper kept for ungrouped layout is released only when leaving that mode;
                 // turning the mode on leaves any existing helper in place.
                 if (!value && classlessHelper != null)

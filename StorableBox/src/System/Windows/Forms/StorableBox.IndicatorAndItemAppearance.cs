@@ -14,21 +14,21 @@ namespace System.Windows.Forms
 		public Image ExpandIndicatorImage
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return (Image)GetHostLabel(this.GetItemHost()); }
+			get{ return GetHostExpandImage(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set {
 				// The image is compared by reference, so an equal but distinct Image still
 				// propagates. When nothing changes, the setter returns before touching any child
 				// and never invalidates this control itself.
-				if(value == GetHostLabel(this.GetItemHost())) return;
+				if(value == GetHostExpandImage(this.GetItemHost())) return;
 				// The host is updated before the children, so the early-exit check on the next
 				// assignment reads the new value.
-				SetHostOverlay(this.GetItemHost(), value);
+				SetHostExpandImage(this.GetItemHost(), value);
 				foreach(Control Control in this.Controls)
 				{
 					// Only ItemListView children receive the image, but every child in Controls is
 					// invalidated, whatever its type.
-					if(Control is ItemListView) SetGroupOverlay(Control as ItemListView, value);
+					if(Control is ItemListView) SetGroupExpandImage(Control as ItemListView, value);
 					InvalidateControlSurface(Control);
 				}
 			}
@@ -61,17 +61,17 @@ namespace System.Windows.Forms
 		public Size ItemSize
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return GetControlSize(this.GetItemHost()); }
+			get{ return GetHostItemSize(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{
 				// Only a changed size is pushed to the host and to each ItemListView. Other
 				// children are invalidated alongside them.
-				if(value != GetControlSize(this.GetItemHost()))
+				if(value != GetHostItemSize(this.GetItemHost()))
 				{
-					SetControlSize(this.GetItemHost(), value);
+					SetHostItemSize(this.GetItemHost(), value);
 					foreach(Control Control in this.Controls)
 					{
-						if(Control is ItemListView) SetButtonSize(Control as ItemListView, value);
+						if(Control is ItemListView) SetGroupItemSize(Control as ItemListView, value);
 						InvalidateControlSurface(Control);
 					}
 				}
@@ -87,17 +87,17 @@ namespace System.Windows.Forms
 		public int ItemBorderSize
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return GetBorderWidth(this.GetItemHost()); }
+			get{ return GetHostBorderSize(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{
 				// An int width is compared by value. The redraw after the block runs on every
 				// assignment.
-				if(value != GetBorderWidth(this.GetItemHost()))
+				if(value != GetHostBorderSize(this.GetItemHost()))
 				{
-					SetBorderWidth(this.GetItemHost(), value);
+					SetHostBorderSize(this.GetItemHost(), value);
 					foreach(Control Control in this.Controls)
 					{
-						if(Control is ItemListView) SetButtonBorderWidth(Control as ItemListView, value);
+						if(Control is ItemListView) SetGroupBorderSize(Control as ItemListView, value);
 						InvalidateControlSurface(Control);
 					}
 				}
@@ -111,17 +111,17 @@ namespace System.Windows.Forms
 		public Color ItemBorderColor
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return GetBorderColor(this.GetItemHost()); }
+			get{ return GetHostBorderColor(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{
 				// Color equality also compares the name, so a named colour and an identical ARGB
 				// value count as different and both propagate.
-				if(value != GetBorderColor(this.GetItemHost()))
+				if(value != GetHostBorderColor(this.GetItemHost()))
 				{
-					SetBorderColor(this.GetItemHost(), value);
+					SetHostBorderColor(this.GetItemHost(), value);
 					foreach(Control Control in this.Controls)
 					{
-						if(Control is ItemListView) SetButtonBorderColor(Control as ItemListView, value);
+						if(Control is ItemListView) SetGroupBorderColor(Control as ItemListView, value);
 						InvalidateControlSurface(Control);
 					}
 				}
@@ -135,7 +135,7 @@ namespace System.Windows.Forms
 		public Font ItemMouseDownFont
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return (Font)GetHostMouseDownFont(this.GetItemHost()); }
+			get{ return GetHostMouseDownFont(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{ 
 				// Font defines no equality operator, so this compares references. A new Font with
@@ -160,7 +160,7 @@ namespace System.Windows.Forms
 		public Font ItemMouseOverFont
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
-			get{ return (Font)GetHostMouseOverFont(this.GetItemHost()); }
+			get{ return GetHostMouseOverFont(this.GetItemHost()); }
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set{ 
 				// As with the pressed font, a distinct instance counts as a change, and the host
