@@ -32,7 +32,7 @@ internal partial class AdaptivePanel : FlowLayoutPanel {
 		if (GetViewStyle(EnsureItemView()) != ItemViewStyle.List) {
 			return;
 		}
-		IEnumerator enumerator = (IEnumerator)EnumerateElements(GetControls(this));
+		IEnumerator enumerator = EnumerateElements(GetControls(this));
 		try {
 			while (AdvanceEnumerator(enumerator)) {
 				Control control = (Control)ReadCurrent(enumerator);
@@ -66,10 +66,10 @@ internal partial class AdaptivePanel : FlowLayoutPanel {
 		SetControlStyle(this, ControlStyles.AllPaintingInWmPaint, true);
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal void SetItemView(ref BannerStyleInfo e) {
+	internal void SetItemView(ref BannerStyleInfo style) {
 		// A null argument is ignored, so the current item view stays in place.
-		if (e != null) {
-			itemView = e;
+		if (style != null) {
+			itemView = style;
 		}
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,61 +77,61 @@ internal partial class AdaptivePanel : FlowLayoutPanel {
 		AdjustChildWidths();
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object GetVerticalScroll(object e) {
-		return ((ScrollableControl)e).VerticalScroll;
+	internal static ScrollProperties GetVerticalScroll(ScrollableControl control) {
+		return control.VerticalScroll;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static bool IsScrollBarVisible(object e) {
-		return ((ScrollProperties)e).Visible;
+	internal static bool IsScrollBarVisible(ScrollProperties scroll) {
+		return scroll.Visible;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static int GetWidth(object e) {
-		return ((Control)e).Width;
+	internal static int GetWidth(Control control) {
+		return control.Width;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static ItemViewStyle GetViewStyle(object e) {
-		return ((BannerStyleInfo)e).GetItemViewStyle();
+	internal static ItemViewStyle GetViewStyle(BannerStyleInfo style) {
+		return style.GetItemViewStyle();
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object GetControls(object e) {
-		return ((Control)e).Controls;
+	internal static Control.ControlCollection GetControls(Control control) {
+		return control.Controls;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object EnumerateElements(object e) {
-		return ((ArrangedElementCollection)e).GetEnumerator();
+	internal static IEnumerator EnumerateElements(ArrangedElementCollection elements) {
+		return elements.GetEnumerator();
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object ReadCurrent(object e) {
-		return ((IEnumerator)e).Current;
+	internal static object ReadCurrent(IEnumerator enumerator) {
+		return enumerator.Current;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static Padding GetPadding(object e) {
-		return ((BannerStyleInfo)e).GetItemPadding();
+	internal static Padding GetPadding(BannerStyleInfo style) {
+		return style.GetItemPadding();
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static void SetWidth(object e, int o) {
-		((Control)e).Width = o;
+	internal static void SetWidth(Control control, int width) {
+		control.Width = width;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static bool AdvanceEnumerator(object e) {
-		return ((IEnumerator)e).MoveNext();
+	internal static bool AdvanceEnumerator(IEnumerator enumerator) {
+		return enumerator.MoveNext();
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static void DisposeObject(object e) {
-		((IDisposable)e).Dispose();
+	internal static void DisposeObject(IDisposable disposable) {
+		disposable.Dispose();
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static void InitializeComponents(object e) {
+	internal static void InitializeComponents(AdaptivePanel panel) {
 		// Tiles flow left to right and wrap: one per row in List view, several in Grid view.
-		((AdaptivePanel)e).WrapContents = true;
-		((AdaptivePanel)e).FlowDirection = FlowDirection.LeftToRight;
+		panel.WrapContents = true;
+		panel.FlowDirection = FlowDirection.LeftToRight;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static void SetDoubleBuffered(object e, bool o) {
-		((AdaptivePanel)e).DoubleBuffered = o;
+	internal static void SetDoubleBuffered(AdaptivePanel panel, bool value) {
+		panel.DoubleBuffered = value;
 	}
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static void SetControlStyle(object e, ControlStyles o, bool t) {
-		((AdaptivePanel)e).SetStyle(o, t);
+	internal static void SetControlStyle(AdaptivePanel panel, ControlStyles flag, bool value) {
+		panel.SetStyle(flag, value);
 	}
 }
