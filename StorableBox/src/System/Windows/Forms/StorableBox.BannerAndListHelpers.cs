@@ -16,17 +16,17 @@ namespace System.Windows.Forms
         /// StorableGroup. SetHostName, SetHostGroup and ActivateHost take a group's list, the
         /// host of that group.
         /// </summary>
-        internal static Color GetHostColor(BannerStyleInfo style) => style.BannerBackColor;
+        internal static Color GetHostBannerBackColor(BannerStyleInfo style) => style.BannerBackColor;
 
-        internal static void SetHostColor(BannerStyleInfo style, Color value) => style.BannerBackColor = value;
+        internal static void SetHostBannerBackColor(BannerStyleInfo style, Color value) => style.BannerBackColor = value;
 
-        internal static void SetGroupColor(ItemListView list, Color value) => list.SetBannerBackColor(value);
+        internal static void SetGroupBannerBackColor(ItemListView list, Color value) => list.SetBannerBackColor(value);
 
-        internal static Color GetHostTint(BannerStyleInfo style) => style.BannerForeColor;
+        internal static Color GetHostBannerForeColor(BannerStyleInfo style) => style.BannerForeColor;
 
-        internal static void SetHostTint(BannerStyleInfo style, Color value) => style.BannerForeColor = value;
+        internal static void SetHostBannerForeColor(BannerStyleInfo style, Color value) => style.BannerForeColor = value;
 
-        internal static void SetGroupTint(ItemListView list, Color value) => list.BannerForeColor = value;
+        internal static void SetGroupBannerForeColor(ItemListView list, Color value) => list.BannerForeColor = value;
 
         internal static Image GetHostImage(BannerStyleInfo style) => style.BannerImage;
 
@@ -40,11 +40,11 @@ namespace System.Windows.Forms
 
         internal static void SetGroupImageLayout(ItemListView list, ImageLayout value) => list.BannerImageLayout = value;
 
-        internal static Size GetHostSize(BannerStyleInfo style) => style.BannerIconSize;
+        internal static Size GetHostBannerIconSize(BannerStyleInfo style) => style.BannerIconSize;
 
-        internal static void SetHostSize(BannerStyleInfo style, Size value) => style.BannerIconSize = value;
+        internal static void SetHostBannerIconSize(BannerStyleInfo style, Size value) => style.BannerIconSize = value;
 
-        internal static void SetGroupSize(ItemListView list, Size value) => list.BannerIconSize = value;
+        internal static void SetGroupBannerIconSize(ItemListView list, Size value) => list.BannerIconSize = value;
 
         internal static GradientModes GetHostGradientMode(BannerStyleInfo style) => style.BannerGradientMode;
 
@@ -193,8 +193,8 @@ namespace System.Windows.Forms
         /// <summary>
         /// A click on an item list gives that group and item index within the box's groups.
         /// </summary>
-        internal static int ResolveGroup(BannerStyleInfo style, StorableGroup group) => style.Owner.Items.IndexOf(group);
+        internal static int GetGroupIndex(BannerStyleInfo style, StorableGroup group) => style.Owner.Items.IndexOf(group);
 
-        internal static int ResolveItem(BannerStyleInfo style, StorableGroup group, StorableItem item) => group == null ? -1 : group.Items.IndexOf(item);
+        internal static int GetItemIndex(BannerStyleInfo style, StorableGroup group, StorableItem item) => group == null ? -1 : group.Items.IndexOf(item);
     }
 }

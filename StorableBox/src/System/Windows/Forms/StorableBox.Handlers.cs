@@ -87,16 +87,16 @@ namespace System.Windows.Forms
 			}
 		}
 
-		private void OnScrollTimerTick(Object e, EventArgs o)
+		private void OnScrollTimerTick(object sender, EventArgs e)
 		{
 			Timer timer;
 
-			if (e is Timer)
+			if (sender is Timer)
 			{
-				timer = e as Timer;
+				timer = sender as Timer;
 				timer.Enabled = false;
-				// The timer fires once: it turns itself off and ends the layout suspension.
-				isLayoutSuspended = false;
+				// The timer fires once: it turns itself off and ends the wheel scrolling.
+				isWheelScrolling = false;
 			}
 		}
 
@@ -105,9 +105,9 @@ namespace System.Windows.Forms
 			doubleClickTimer.Enabled = false;
 		}
 
-		private void HandleItemMouseMove(Object e, MouseEventArgs o)
+		private void HandleItemMouseMove(object sender, MouseEventArgs e)
 		{
-			var item = e as Nodes.ItemNode;
+			var item = sender as Nodes.ItemNode;
 
 			if (item == null || item.Parent == null)
 				return;
@@ -119,20 +119,20 @@ namespace System.Windows.Forms
 			if (listView == null)
 				return;
 
-			StorableItem look = item.Tag as StorableItem;
+			StorableItem storableItem = item.Tag as StorableItem;
 			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
 
 			// A group marker list does not carry its own group in Tag, so the group is looked up
 			// from the item.
 			if (listView is Rendering.GroupMarker)
-				itemParentGroup = FindGroupOf(look);
+				itemParentGroup = FindGroupOf(storableItem);
 
-			OnItemMouseMove(itemParentGroup, look, o);
+			OnItemMouseMove(itemParentGroup, storableItem, e);
 		}
 
-		private void HandleItemMouseLeave(Object e, EventArgs o)
+		private void HandleItemMouseLeave(object sender, EventArgs e)
 		{
-			var item = e as Nodes.ItemNode;
+			var item = sender as Nodes.ItemNode;
 
 			if (item == null || item.Parent == null)
 				return;
@@ -142,18 +142,18 @@ namespace System.Windows.Forms
 			if (listView == null)
 				return;
 
-			StorableItem look = item.Tag as StorableItem;
+			StorableItem storableItem = item.Tag as StorableItem;
 			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
 
 			if (listView is Rendering.GroupMarker)
-				itemParentGroup = FindGroupOf(look);
+				itemParentGroup = FindGroupOf(storableItem);
 
-			OnItemMouseLeave(itemParentGroup, look);
+			OnItemMouseLeave(itemParentGroup, storableItem);
 		}
 
-		private void HandleItemMouseEnter(Object e, EventArgs o)
+		private void HandleItemMouseEnter(object sender, EventArgs e)
 		{
-			var item = e as Nodes.ItemNode;
+			var item = sender as Nodes.ItemNode;
 
 			if (item == null || item.Parent == null)
 				return;
@@ -163,18 +163,18 @@ namespace System.Windows.Forms
 			if (listView == null)
 				return;
 
-			StorableItem look = item.Tag as StorableItem;
+			StorableItem storableItem = item.Tag as StorableItem;
 			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
 
 			if (listView is Rendering.GroupMarker)
-				itemParentGroup = FindGroupOf(look);
+				itemParentGroup = FindGroupOf(storableItem);
 
-			OnItemMouseEnter(itemParentGroup, look);
+			OnItemMouseEnter(itemParentGroup, storableItem);
 		}
 
-		private void HandleItemClick(Object e, EventArgs o)
+		private void HandleItemClick(object sender, EventArgs e)
 		{
-			var item = e as Nodes.ItemNode;
+			var item = sender as Nodes.ItemNode;
 
 			if (item == null)
 			{
@@ -195,18 +195,18 @@ namespace System.Windows.Forms
 
 			InvalidateControlSurface(listView);
 
-			StorableItem look = item.Tag as StorableItem;
+			StorableItem storableItem = item.Tag as StorableItem;
 			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
 
 			if (listView is Rendering.GroupMarker)
-				itemParentGroup = FindGroupOf(look);
+				itemParentGroup = FindGroupOf(storableItem);
 
-			OnItemClick(itemParentGroup, look);
+			OnItemClick(itemParentGroup, storableItem);
 		}
 
-		private void HandleItemDoubleClick(Object e, EventArgs o)
+		private void HandleItemDoubleClick(object sender, EventArgs e)
 		{
-			var item = e as Nodes.ItemNode;
+			var item = sender as Nodes.ItemNode;
 
 			if (item == null || item.Parent == null)
 				return;
@@ -224,10 +224,10 @@ namespace System.Windows.Forms
 			OnItemDoubleClick(itemParentGroup, item.Tag as StorableItem);
 		}
 
-		private void HandleItemMouseDown(Object e, MouseEventArgs s)
+		private void HandleItemMouseDown(object sender, MouseEventArgs e)
 		{
-			var item = e as Nodes.ItemNode;
-			StorableItem look;
+			var item = sender as Nodes.ItemNode;
+			StorableItem storableItem;
 
 			if (item == null)
 			{
@@ -246,14 +246,14 @@ namespace System.Windows.Forms
 				return;
 			}
 
-			look = item.Tag as StorableItem;
+			storableItem = item.Tag as StorableItem;
 
 			StorableGroup itemParentGroup = listView.Tag as StorableGroup;
 
 			if (listView is Rendering.GroupMarker)
-				itemParentGroup = FindGroupOf(look);
+				itemParentGroup = FindGroupOf(storableItem);
 
-			OnItemMouseDown(itemParentGroup, look, s);
+			OnItemMouseDown(itemParentGroup, storableItem, e);
 		}
 	}
 }

@@ -180,8 +180,8 @@ namespace System.Windows.Forms
 				SetGroupForeColor(marker, GetHostForeColor(GetItemHost()));
 				SetGroupBannerSize(marker, GetHostBannerSize(GetItemHost()));
 				SetGroupFont(marker, GetHostFont(GetItemHost()));
-				SetGroupColor(marker, GetHostColor(GetItemHost()));
-				SetGroupTint(marker, GetHostTint(GetItemHost()));
+				SetGroupBannerBackColor(marker, GetHostBannerBackColor(GetItemHost()));
+				SetGroupBannerForeColor(marker, GetHostBannerForeColor(GetItemHost()));
 			}
 			SetGroupGradientMode(marker, GetHostGradientMode(GetItemHost()));
 			SetGroupImage(marker, GetHostImage(GetItemHost()));
@@ -189,7 +189,7 @@ namespace System.Windows.Forms
 			SetGroupCollapseImage(marker, GetHostCollapseImage(GetItemHost()));
 			SetGroupExpandImage(marker, GetHostExpandImage(GetItemHost()));
 			SetGroupFont(marker, GetHostFont(GetItemHost()));
-			SetGroupSize(marker, GetHostSize(GetItemHost()));
+			SetGroupBannerIconSize(marker, GetHostBannerIconSize(GetItemHost()));
 			return marker;
 		}
 
@@ -215,8 +215,8 @@ namespace System.Windows.Forms
 				SetGroupForeColor(host, GetHostForeColor(GetItemHost()));
 				SetGroupBannerSize(host, GetHostBannerSize(GetItemHost()));
 				SetGroupFont(host, GetHostFont(GetItemHost()));
-				SetGroupColor(host, GetHostColor(GetItemHost()));
-				SetGroupTint(host, GetHostTint(GetItemHost()));
+				SetGroupBannerBackColor(host, GetHostBannerBackColor(GetItemHost()));
+				SetGroupBannerForeColor(host, GetHostBannerForeColor(GetItemHost()));
 				SetGroupGradientMode(host, GetHostGradientMode(GetItemHost()));
 			}
 			SetGroupImage(host, GetHostImage(GetItemHost()));
@@ -224,7 +224,7 @@ namespace System.Windows.Forms
 			SetGroupCollapseImage(host, GetHostCollapseImage(GetItemHost()));
 			SetGroupExpandImage(host, GetHostExpandImage(GetItemHost()));
 			SetGroupFont(host, GetHostFont(GetItemHost()));
-			SetGroupSize(host, GetHostSize(GetItemHost()));
+			SetGroupBannerIconSize(host, GetHostBannerIconSize(GetItemHost()));
 			SetHostName(host, GetGroupText(group));
 			SetListText(host, GetGroupText(group));
 			SetListItems(host, GetGroupItems(group));

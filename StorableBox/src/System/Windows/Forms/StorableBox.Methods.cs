@@ -84,7 +84,7 @@ namespace System.Windows.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseMove(MouseEventArgs e)
         {
-            if (isLayoutSuspended) return;
+            if (isWheelScrolling) return;
             // With AutoFocus, hovering takes focus, presumably so wheel events reach this panel.
             if (!Focused && AutoFocus)
             {
@@ -96,9 +96,8 @@ namespace System.Windows.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void OnMouseWheel(MouseEventArgs e)
         {
-            // Layout stays suspended while the wheel scrolls, and mouse moves are ignored until
-            // the timer runs.
-            isLayoutSuspended = true;
+            // Mouse moves are ignored while the wheel scrolls, until the timer runs.
+            isWheelScrolling = true;
             base.OnMouseWheel(e);
             scrollTimer.Start();
         }
@@ -120,7 +119,7 @@ namespace System.Windows.Forms
             bannerStyle = new BannerStyleInfo();
             selectedGroup = null;
             classlessHelper = null;
-            isLayoutSuspended = false;
+            isWheelScrolling = false;
             autoFocusEnabled = false;
 
             AutoScroll = true;

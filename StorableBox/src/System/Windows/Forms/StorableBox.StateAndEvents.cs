@@ -19,67 +19,67 @@ namespace System.Windows.Forms
 		/// Applies the host's appearance to a group marker.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void UpdateItemState(GroupMarker e)
+		private void UpdateItemState(GroupMarker marker)
 		{
-			if(e==null)
+			if(marker==null)
 				return;
 			// A group marker is always shown expanded, unlike an item list, which takes its
 			// expanded state from its group.
-			SetGroupExpanded(e, true);
+			SetGroupExpanded(marker, true);
 			// Attaching comes before the appearance copies, so every value below lands on a marker
 			// that already belongs to the item host.
-			if(IsDetached(e))
-				RegisterHost(GetItemHost(), e);
-			// The index is the host's count taken at this moment, so a marker updated later gets
-			// the count as it is then.
-			SetGroupBannerSize(e, GetHostBannerSize(GetItemHost()));
-			SetGroupFont(e, GetHostFont(GetItemHost()));
-			SetGroupColor(e, GetHostColor(GetItemHost()));
-			SetGroupTint(e, GetHostTint(GetItemHost()));
-			SetGroupGradientMode(e, GetHostGradientMode(GetItemHost()));
-			SetGroupImage(e, GetHostImage(GetItemHost()));
-			SetGroupImageLayout(e, GetHostImageLayout(GetItemHost()));
-			SetGroupCollapseImage(e, GetHostCollapseImage(GetItemHost()));
-			SetGroupExpandImage(e, GetHostExpandImage(GetItemHost()));
-			SetGroupFont(e, GetHostFont(GetItemHost()));
-			SetGroupSize(e, GetHostSize(GetItemHost()));
+			if(IsDetached(marker))
+				RegisterHost(GetItemHost(), marker);
+			// The banner size is the host's at this moment, so a marker updated later gets the
+			// size as it is then.
+			SetGroupBannerSize(marker, GetHostBannerSize(GetItemHost()));
+			SetGroupFont(marker, GetHostFont(GetItemHost()));
+			SetGroupBannerBackColor(marker, GetHostBannerBackColor(GetItemHost()));
+			SetGroupBannerForeColor(marker, GetHostBannerForeColor(GetItemHost()));
+			SetGroupGradientMode(marker, GetHostGradientMode(GetItemHost()));
+			SetGroupImage(marker, GetHostImage(GetItemHost()));
+			SetGroupImageLayout(marker, GetHostImageLayout(GetItemHost()));
+			SetGroupCollapseImage(marker, GetHostCollapseImage(GetItemHost()));
+			SetGroupExpandImage(marker, GetHostExpandImage(GetItemHost()));
+			SetGroupFont(marker, GetHostFont(GetItemHost()));
+			SetGroupBannerIconSize(marker, GetHostBannerIconSize(GetItemHost()));
 			// The repaint is requested only after every property is set, so the surface is drawn
 			// once with the full appearance.
-			InvalidateControlSurface(e);
+			InvalidateControlSurface(marker);
 		}
 
 		/// <summary>
 		/// Applies the host's and the group's appearance to an item list.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void UpdateGroupItemState(ItemListView e, StorableGroup o)
+		private void UpdateGroupItemState(ItemListView listView, StorableGroup group)
 		{
-			if(e==null || o==null)
+			if(listView==null || group==null)
 				return;
 			// The expanded state follows the group, so collapsing a group carries over to its list
 			// on the next update.
-			SetGroupExpanded(e, IsGroupExpanded(o));
-			if(IsDetached(e))
-				RegisterHost(GetItemHost(), e);
-			SetGroupBannerSize(e, GetHostBannerSize(GetItemHost()));
-			SetGroupFont(e, GetHostFont(GetItemHost()));
-			SetGroupColor(e, GetHostColor(GetItemHost()));
-			SetGroupTint(e, GetHostTint(GetItemHost()));
-			SetGroupGradientMode(e, GetHostGradientMode(GetItemHost()));
-			SetGroupImage(e, GetHostImage(GetItemHost()));
-			SetGroupImageLayout(e, GetHostImageLayout(GetItemHost()));
-			SetGroupCollapseImage(e, GetHostCollapseImage(GetItemHost()));
-			SetGroupExpandImage(e, GetHostExpandImage(GetItemHost()));
-			SetGroupFont(e, GetHostFont(GetItemHost()));
-			SetGroupSize(e, GetHostSize(GetItemHost()));
+			SetGroupExpanded(listView, IsGroupExpanded(group));
+			if(IsDetached(listView))
+				RegisterHost(GetItemHost(), listView);
+			SetGroupBannerSize(listView, GetHostBannerSize(GetItemHost()));
+			SetGroupFont(listView, GetHostFont(GetItemHost()));
+			SetGroupBannerBackColor(listView, GetHostBannerBackColor(GetItemHost()));
+			SetGroupBannerForeColor(listView, GetHostBannerForeColor(GetItemHost()));
+			SetGroupGradientMode(listView, GetHostGradientMode(GetItemHost()));
+			SetGroupImage(listView, GetHostImage(GetItemHost()));
+			SetGroupImageLayout(listView, GetHostImageLayout(GetItemHost()));
+			SetGroupCollapseImage(listView, GetHostCollapseImage(GetItemHost()));
+			SetGroupExpandImage(listView, GetHostExpandImage(GetItemHost()));
+			SetGroupFont(listView, GetHostFont(GetItemHost()));
+			SetGroupBannerIconSize(listView, GetHostBannerIconSize(GetItemHost()));
 			// The host's appearance is applied first and the group's text, items, image list and
 			// tag after, so the group's own content is set last.
-			SetListText(e, GetGroupText(o));
-			SetListItems(e, GetGroupItems(o));
-			SetListImage(e, GetGroupImage(o));
-			SetListTag(e, GetGroupTag(o));
+			SetListText(listView, GetGroupText(group));
+			SetListItems(listView, GetGroupItems(group));
+			SetListImage(listView, GetGroupImage(group));
+			SetListTag(listView, GetGroupTag(group));
 			// The repaint is requested only after both the host and the group values are applied.
-			InvalidateControlSurface(e);
+			InvalidateControlSurface(listView);
 		}
 
 		#endregion
@@ -99,9 +99,8 @@ namespace System.Windows.Forms
 			// receive an event without an item.
 			if(item==null)
 				return;
-			// The group and item are resolved against the item host before being handed to
-			// handlers.
-			this.itemClick(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
+			// Handlers get the indexes of the group in the box and of the item in its group.
+			this.itemClick(this, new ItemEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item)));
 		}
 
 		/// <summary>
@@ -114,7 +113,7 @@ namespace System.Windows.Forms
 				return;
 			if(item==null)
 				return;
-			this.itemDoubleClick(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
+			this.itemDoubleClick(this, new ItemEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item)));
 		}
 
 		/// <summary>
@@ -127,7 +126,7 @@ namespace System.Windows.Forms
 				return;
 			if(item==null)
 				return;
-			this.itemMouseEnter(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
+			this.itemMouseEnter(this, new ItemEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item)));
 		}
 
 		/// <summary>
@@ -142,7 +141,7 @@ namespace System.Windows.Forms
 				return;
 			if(item==null)
 				return;
-			this.itemMouseLeave(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
+			this.itemMouseLeave(this, new ItemEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item)));
 		}
 
 		/// <summary>
@@ -157,7 +156,7 @@ namespace System.Windows.Forms
 				return;
 			// Mouse events pass the original MouseEventArgs through, so handlers see the button
 			// and position from the same mouse message.
-			this.itemMouseDown(this, new ItemMouseEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item), e));
+			this.itemMouseDown(this, new ItemMouseEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item), e));
 		}
 
 		/// <summary>
@@ -170,7 +169,7 @@ namespace System.Windows.Forms
 				return;
 			if(item==null)
 				return;
-			this.itemMouseMove(this, new ItemMouseEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item),e));
+			this.itemMouseMove(this, new ItemMouseEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item),e));
 		}
 
 		/// <summary>
@@ -183,7 +182,7 @@ namespace System.Windows.Forms
 				return;
 			if(item==null)
 				return;
-			this.itemMouseUp(this, new ItemMouseEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item), e));
+			this.itemMouseUp(this, new ItemMouseEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item), e));
 		}
 
 		/// <summary>
@@ -196,7 +195,7 @@ namespace System.Windows.Forms
 				return;
 			if(item==null)
 				return;
-			this.itemDragBegin(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
+			this.itemDragBegin(this, new ItemEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item)));
 		}
 
 		/// <summary>
@@ -209,7 +208,7 @@ namespace System.Windows.Forms
 				return;
 			if(item==null)
 				return;
-			this.itemDragging(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
+			this.itemDragging(this, new ItemEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item)));
 		}
 
 		/// <summary>
@@ -222,7 +221,7 @@ namespace System.Windows.Forms
 				return;
 			if(item==null)
 				return;
-			this.itemDragEnd(this, new ItemEventArgs(ResolveGroup(GetItemHost(), group), ResolveItem(GetItemHost(), group, item)));
+			this.itemDragEnd(this, new ItemEventArgs(GetGroupIndex(GetItemHost(), group), GetItemIndex(GetItemHost(), group, item)));
 		}
 
 		#endregion

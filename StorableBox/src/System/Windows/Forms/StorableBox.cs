@@ -18,20 +18,20 @@ namespace System.Windows.Forms {
 		[Description("元件標籤的背景色彩"),Category("Appearance"),DefaultValue(typeof(Drawing.Color),"ActiveBorder"),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Drawing.Color BannerBackColor {
 			get {
-				return GetHostColor(GetItemHost());
+				return GetHostBannerBackColor(GetItemHost());
 			}
 			set {
 				// Setting a value equal to the current one returns here, so the host is not
 				// written and the child controls are not redrawn.
-				if(value==GetHostColor(GetItemHost()))
+				if(value==GetHostBannerBackColor(GetItemHost()))
 					return;
-				SetHostColor(GetItemHost(),value);
+				SetHostBannerBackColor(GetItemHost(),value);
 				// Only direct children are visited. Every child is invalidated, not only
 				// ItemListView instances, so any control that draws the header picks up the new
 				// value.
 				foreach(Control C in this.Controls) {
 					if(C is ItemListView)
-						SetGroupColor(C as ItemListView,value);
+						SetGroupBannerBackColor(C as ItemListView,value);
 					InvalidateControlSurface(C);
 				}
 			}
@@ -43,15 +43,15 @@ namespace System.Windows.Forms {
 		[Description("用來顯示文字之元件標籤的前景色彩"),Category("Appearance"),DefaultValue(typeof(Drawing.Color),"ControlText"),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Always),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Drawing.Color BannerForeColor {
 			get {
-				return GetHostTint(GetItemHost());
+				return GetHostBannerForeColor(GetItemHost());
 			}
 			set {
-				if(value==GetHostTint(GetItemHost()))
+				if(value==GetHostBannerForeColor(GetItemHost()))
 					return;
-				SetHostTint(GetItemHost(),value);
+				SetHostBannerForeColor(GetItemHost(),value);
 				foreach(Control C in this.Controls) {
 					if(C is ItemListView)
-						SetGroupTint(C as ItemListView,value);
+						SetGroupBannerForeColor(C as ItemListView,value);
 					InvalidateControlSurface(C);
 				}
 			}
@@ -105,19 +105,19 @@ namespace System.Windows.Forms {
 		[Description("元件標籤的圖示影像大小"),Category("Appearance"),DefaultValue(typeof(Drawing.Size),"22,22"),Browsable(true),Bindable(true),EditorBrowsable(EditorBrowsableState.Never),DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public Drawing.Size BannerIconImageSize {
 			get {
-				return GetHostSize(GetItemHost());
+				return GetHostBannerIconSize(GetItemHost());
 			}
 			set {
 				// Size compares by value, so only an actual width or height difference triggers
 				// propagation.
-				if(value==GetHostSize(GetItemHost()))
+				if(value==GetHostBannerIconSize(GetItemHost()))
 					return;
 				// The host is updated before the children, so each ItemListView receives the same
 				// size the header now reports.
-				SetHostSize(GetItemHost(),value);
+				SetHostBannerIconSize(GetItemHost(),value);
 				foreach(Control C in this.Controls) {
 					if(C is ItemListView)
-						SetGroupSize(C as ItemListView,value);
+						SetGroupBannerIconSize(C as ItemListView,value);
 					InvalidateControlSurface(C);
 				}
 			}

@@ -22,7 +22,7 @@ namespace System.Windows.Forms
         private global::Layout.BannerStyleInfo bannerStyle;
         private StorableGroup selectedGroup;
         private Rendering.GroupMarker classlessHelper;
-        private bool isLayoutSuspended;
+        private bool isWheelScrolling;
         private bool autoFocusEnabled;
 
         private ItemEventHandler itemClick;
