@@ -8,7 +8,7 @@ using GalvoNor.PameForm;
 using Nodes;
 using Xunit;
 
-// J0: the program's start, driven from inside its own message loop.
+// The program's start, driven from inside its own message loop.
 public class MainFormTests
 {
     static T Field<T>(object o, string name) =>

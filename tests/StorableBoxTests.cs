@@ -14,7 +14,7 @@ using Nodes;
 using Rendering;
 using Xunit;
 
-// StorableBox (part 005) as a form hosts it: a shown form under Xvfb, groups PA and PB.
+// StorableBox as a form hosts it: a shown form under Xvfb, groups PA and PB.
 public class StorableBoxTests : IDisposable
 {
     readonly Form form = new Form { Width = 300, Height = 400 };
